@@ -426,7 +426,7 @@ public class CollisionDetection : MonoBehaviour {
 			// The coroutine runs on this component but moves the parent. With wayPoints6 it steps
 			// down 3.2 units per segment (-0.08 × 40) until the parent's tag changes back to plain
 			// rolling.
-			StartCoroutine (MoveObjectDescenteTonneau(((Component)((Component)this.transform.parent).gameObject.transform), ((Component)((Component)this.transform.parent).gameObject.transform).position, ((Component)((Component)this.transform.parent).gameObject.transform).position, 1, wayPoints6));
+			StartCoroutine (MoveObjectDescenteTonneau(((Transform)((Component)this.transform.parent).gameObject.transform), ((Component)((Component)this.transform.parent).gameObject.transform).position, ((Component)((Component)this.transform.parent).gameObject.transform).position, 1, wayPoints6));
 		}
 	}
 

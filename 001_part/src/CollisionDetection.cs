@@ -72,6 +72,7 @@ public class CollisionDetection : MonoBehaviour {
 		wayPointsPinkBumpersToTheLeft.Add(new Vector3(0.001f, 0.0f, 0));
 		wayPointsPinkBumpersToTheLeft.Add(new Vector3(-0.001f, 0.0f, 0));
 		wayPointsPinkBumpersToTheLeft.Add(new Vector3(0.0f, 0.0f, 0));
+		Main ();
 	}
 	public void  Start (){
         

@@ -77,6 +77,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 		wayPointsPinkBumpersToTheLeft.Add(new Vector3(0.001f, 0f, 0f));
 		wayPointsPinkBumpersToTheLeft.Add(new Vector3(-0.001f, 0f, 0f));
 		wayPointsPinkBumpersToTheLeft.Add(new Vector3(0f, 0f, 0f));
+		Main();
 	}
 
 	public virtual void Start()

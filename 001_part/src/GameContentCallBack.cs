@@ -262,7 +262,7 @@ public class GameContentCallBack:MonoBehaviour {
 		if(coeur==5)
 		{
 			GameObject Txt2 = GameObject.FindGameObjectWithTag ("Txt1");((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="You bought \n all receptacles!";
-			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).characterSize=0.2f;Vector3 temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.x=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.y=Camera.main.transform.position.y+10.3f;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=2;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.localScale = new Vector3(0.4f,0.4f,1.0f);((TextMesh)Txt2.GetComponent(typeof(TextMesh))).offsetZ = 0f;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=-18;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;tempSpriteTUTU = new Sprite ();tempSpriteTex = (Texture)Resources.Load ("Coeurs/recep5");
+			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).characterSize=0.2f;Vector3 temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.x=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.y=Camera.main.transform.position.y+10.3f;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=2;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.localScale = new Vector3(0.4f,0.4f,1.0f);((TextMesh)Txt2.GetComponent(typeof(TextMesh))).offsetZ = 0f;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=-18;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;tempSpriteTUTU = new Sprite ();tempSpriteTex = (Texture)Resources.Load ("GFX/Coeurs/recep5");
 			tempSpriteTUTU = Sprite.Create ((Texture2D)tempSpriteTex, new Rect (0, 0, 512, 111), new Vector2 (0.5f, 0.5f));
 			Recep_Counter2.GetComponent<UnityEngine.UI.Image> ().sprite = tempSpriteTUTU;
 			canvas_Upperfloorcon.GetComponent<titleScreen>().hideHeart_Prices();
@@ -509,10 +509,10 @@ public class GameContentCallBack:MonoBehaviour {
 		Vector3 temp3 = ((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position;temp3.x=0;((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position=temp3;
 		// The failure text is placed 2 units above the camera's y position.
 		float temp = Camera.main.transform.position.y+2;temp3 = ((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position;temp3.y=temp;((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position=temp3;
-		// gamepubcount is set to 4 both in memory and in PlayerPrefs, so it holds after a restart
-		// too.
+		// The ad counter is set to 4 both in memory (gamepubcount) and in PlayerPrefs (gamepubnbr),
+		// so it holds after a restart too.
 		GlobalGameData.gamepubcount = 4;
-		PlayerPrefs.SetInt ("gamepubcount", 4);
+		PlayerPrefs.SetInt ("gamepubnbr", 4);
 		GlobalGameData.interrupt = 1;
 		GlobalGameData.icon_play_beat = 0;
 		UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));

@@ -29,7 +29,7 @@ public class Main : MonoBehaviour
 	/// <summary>
 	/// Every level is built this tall, so the next one starts where the last one ends.
 	/// </summary>
-	const float levelHeight = 8;
+	const float levelHeight = 36;
 	const float starPowerDuration = 5;
 
 	GameObject hero;
@@ -60,6 +60,7 @@ public class Main : MonoBehaviour
 		transform.position = cameraStart;
 		hero.transform.position = heroStart;
 		body.velocity = Vector2.zero;
+		body.gravityScale = 1;
 		hero.GetComponent<SpriteRenderer> ().sprite = Art ("GFX/Personnages/hero" + PlayerPrefs.GetInt ("Lst_Plyr_ID"), 473, 512);
 		paused = false;
 		Time.timeScale = GlobalGameData.timeScale;
@@ -214,9 +215,13 @@ public class Main : MonoBehaviour
 		Vector3 position = hero.transform.position;
 		position.x += (GlobalGameData.playerDirection == 1 ? -1 : 1) * GlobalGameData.constantSpeed * Time.deltaTime * 60;
 		hero.transform.position = position;
-		if (body.gravityScale == 0 && GlobalGameData.nbDelayedJumps > 0) {
-			GlobalGameData.nbDelayedJumps--;
-			Jump ();
+		if (body.gravityScale == 0) {
+			// Landed: a bumper's sideways push ends, and a jump kept in the air is made now.
+			body.velocity = new Vector2 (0, body.velocity.y);
+			if (GlobalGameData.nbDelayedJumps > 0) {
+				GlobalGameData.nbDelayedJumps--;
+				Jump ();
+			}
 		}
 
 		Vector3 cameraPosition = transform.position;

@@ -5,6 +5,7 @@ public class TestScriptKTGC : MonoBehaviour
 {
 	void Start()
 	{
+		DontDestroyOnLoad(gameObject);
 		KTGameCenter.SharedCenter().Authenticate();
 	}
 

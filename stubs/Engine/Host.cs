@@ -74,9 +74,10 @@ namespace UnityEngine
 		public static void LoadScene(string name)
 		{
 			if (!scenes.TryGetValue(name, out var build)) throw new ArgumentException("no scene registered as " + name);
-			foreach (var go in Live().Where(g => g.transform.parentT == null).ToList()) Kill(go, true);
-			DropAll();
-			toStart.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear();
+			foreach (var go in Live().Where(g => g.transform.parentT == null && !g.persistent).ToList()) Kill(go, true);
+			objects.RemoveAll(g => g.destroyed);
+			toStart.RemoveAll(m => m.destroyed); coroutines.RemoveAll(c => c.owner.destroyed);
+			invokes.RemoveAll(i => i.owner.destroyed); destroys.RemoveAll(d => d.obj.destroyed);
 			SceneName = name;
 			sceneBuild = new List<GameObject>();
 			List<GameObject> built;

@@ -33,6 +33,7 @@ namespace UnityEngine
 		public override string ToString() => name;
 
 		public static void Destroy(Object obj) => EngineHost.ScheduleDestroy(obj, 0f);
+		public static void DontDestroyOnLoad(Object target) { var go = target as GameObject ?? (target as Component)?.gameObject; if (go != null) go.persistent = true; }
 		public static void Destroy(Object obj, float t) => EngineHost.ScheduleDestroy(obj, t);
 		public static Object Instantiate(Object original) => EngineHost.Instantiate(original, null, null);
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => EngineHost.Instantiate(original, position, rotation);
@@ -56,7 +57,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool isAsset, activeField = true;
+		internal bool isAsset, persistent, activeField = true;
 
 		public string tag { get; set; } = "Untagged";
 		public int layer { get; set; }

@@ -45,7 +45,9 @@ namespace UnityEngine
 		{
 			Box(out var ax0, out var ay0, out var ax1, out var ay1);
 			o.Box(out var bx0, out var by0, out var bx1, out var by1);
-			return ax0 < bx1 && bx0 < ax1 && ay0 < by1 && by0 < ay1;
+			// Boxes within Unity's contact offset (0.01) still touch, so a body resting on a floor stays on it.
+			const float skin = 0.01f;
+			return ax0 < bx1 + skin && bx0 < ax1 + skin && ay0 < by1 + skin && by0 < ay1 + skin;
 		}
 	}
 

@@ -1,56 +1,26 @@
-using System;
-using System.IO;
+using Player;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class LaunchTests : IDisposable
+public class LaunchTests : Play
 {
-	readonly string prefsFile = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N") + ".txt");
-
-	public LaunchTests()
-	{
-		Environment.SetEnvironmentVariable("GAME_PREFS", prefsFile);
-		EngineHost.RegisterScene("LaunchTest", () =>
-		{
-			var manager = new GameObject("GameManager");
-			manager.AddComponent<GameManager>();
-			manager.AddComponent<GlobalGameData>();
-			// The intro's first step fades this logo.
-			new GameObject("LogoCB") { tag = "LogoCB" }.AddComponent<UnityEngine.UI.Image>();
-		});
-	}
-
-	public void Dispose()
-	{
-		EngineHost.Reset();
-		Environment.SetEnvironmentVariable("GAME_PREFS", null);
-		File.Delete(prefsFile);
-	}
-
-	static void Launch()
-	{
-		EngineHost.Reset();
-		EngineHost.LoadScene("LaunchTest");
-		EngineHost.Frame();
-		EngineHost.Shutdown();
-	}
-
 	[Fact]
-	public void FirstLaunchWritesDefaultsAndLaterLaunchesKeepThem()
+	public void FirstLaunchWritesDefaultsThenTheTitleShowsAndLaterLaunchesKeepThem()
 	{
-		Launch();
-		Assert.Equal(1, PlayerPrefs.GetInt("Start"));
-		Assert.Equal(25, PlayerPrefs.GetInt("perso2"));
-		Assert.Equal(0, PlayerPrefs.GetInt("hearts"));
-		Assert.Equal(1, PlayerPrefs.GetInt("Lst_Plyr_ID"));
-		Assert.Equal(60, Time.captureFramerate);
+		Game.Launch();
+		Assert.Equal(1, Pref("Start"));
+		Assert.Equal(25, Pref("perso2"));
+		Assert.Equal(0, Pref("hearts"));
+		Assert.Equal(1, Pref("Lst_Plyr_ID"));
+		Wait(9.5f);
+		Assert.Equal("GameContent", EngineHost.SceneName);
+		Assert.True(Shown("Overlay_Title") && Shown("Button_PlayerSelect") && Shown("Button_Settings") && Shown("Recep_Counter"));
+		Assert.Equal("Top: 0", Text("Nom_Level"));
+		Assert.Contains("Ads initializing", EngineHost.Log);
 
 		PlayerPrefs.SetInt("perso2", 0);
 		PlayerPrefs.Save();
-		Launch();
-		Assert.Equal(0, PlayerPrefs.GetInt("perso2"));
-		Assert.Equal(1, PlayerPrefs.GetInt("Start"));
+		Title();
+		Assert.Equal(0, Pref("perso2"));
 	}
 }

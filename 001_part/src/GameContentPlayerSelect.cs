@@ -233,7 +233,7 @@ public class GameContentPlayerSelect : MonoBehaviour
             GlobalGameData.Heros_Count += 3;
             // 35 is the last hero, so Nxt is hidden, along with the right arrow, once current + 1
             // passes it.
-            if (GlobalGameData.Heros_Count < 35)
+            if (GlobalGameData.Heros_Count < 36)
             {
                 num = PlayerPrefs.GetInt("perso" + GlobalGameData.Heros_Count);
                 if (GlobalGameData.Heros_Count < 26)

@@ -89,6 +89,9 @@ public class Main : MonoBehaviour
 		}
 
 		titleScreen title = Title ();
+		// After a restart or a retry, the light blue screen they faded in fades out on the title.
+		if (GameObject.FindGameObjectWithTag ("Fond_Retry") != null)
+			title.fadeOUTFondRetry ();
 		title.displayFondTitre ();
 		title.displayTitre ();
 		title.displayMenuStart ();

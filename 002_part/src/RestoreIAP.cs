@@ -19,17 +19,21 @@ public class RestoreIAP : MonoBehaviour
 	void Start()
 	{
 		ConnectionTesterStatus connection = Network.TestConnection();
-		if (connection != ConnectionTesterStatus.Error && IAP.androidPurchasedItems != null && IAP.androidPurchasedItems.Count > 0) {
+		if (connection == ConnectionTesterStatus.Error) {
+			Debug.Log ("Network Error");
+			Camera.main.BroadcastMessage ("RestoreFailed");
+		} else if (IAP.androidPurchasedItems != null && IAP.androidPurchasedItems.Count > 0) {
 			foreach (var item in IAP.androidPurchasedItems) {
 				Debug.Log ("Restoring " + item.productId);
 				Camera.main.BroadcastMessage (FULLREFILLS.Contains (item.productId) ? "Restorehearts" : "Restoreheart");
 			}
+			// RestoreEnd removes this object.
 			Camera.main.BroadcastMessage ("RestoreEnd");
+			return;
 		} else {
+			// Nothing owned: the settings menu reports the failure when its wait runs out.
 			Debug.Log ("Nothing to restore");
-			Camera.main.BroadcastMessage ("RestoreFailed");
-			// RestoreEnd removes this object on success; a failure leaves nothing behind either.
-			Destroy (gameObject);
 		}
+		Destroy (gameObject);
 	}
 }

@@ -84,6 +84,8 @@ public class ShopTests : Play
 		Title();
 		Tap("Button_Settings");
 		Tap("Button_Settings1");
+		Assert.Equal("Processing Restoration", Text("Txt1"));
+		Wait(2.1f);
 		Assert.Equal("Restoration Failed !", Text("Txt1"));
 		Assert.True(Shown("MsgZone") && !Shown("Exit_Settings"));
 		Tap("Button_Settings2");

@@ -155,7 +155,8 @@ public class Main : MonoBehaviour
 				select.ExitPlayerMenu ();
 			} else if (zone == "Exit_MenuPlayer")
 				select.ExitPlayerMenu ();
-		} else if (GlobalGameData.Menu == 4) {
+		} else if (zone.StartsWith ("Button_Settings") || zone == "Exit_Settings") {
+			// Routed by the buttons themselves: the share screen is Menu 4 too.
 			GameContentSettings settings = Menu<GameContentSettings> ("PF_MenuSettings");
 			if (zone == "Button_Settings1")
 				settings.StartCoroutine (settings.RestoreButton ());
@@ -419,9 +420,18 @@ public class Main : MonoBehaviour
 			Open<GameContentCadoBoxTuto> ("PF_MenuTuto").CadeauBox ();
 	}
 
-	void onBoxAClick () { GameContentCadoBoxTuto menu = Menu<GameContentCadoBoxTuto> ("PF_MenuTuto"); menu.StartCoroutine (menu.BoxA ()); }
-	void onBoxBClick () { GameContentCadoBoxTuto menu = Menu<GameContentCadoBoxTuto> ("PF_MenuTuto"); menu.StartCoroutine (menu.BoxB ()); }
-	void onBoxCClick () { GameContentCadoBoxTuto menu = Menu<GameContentCadoBoxTuto> ("PF_MenuTuto"); menu.StartCoroutine (menu.BoxC ()); }
+	/// <summary>
+	/// The boxes are picked on the gift screen (Menu 6); the game-over copy of box A only shows
+	/// that the gift has arrived.
+	/// </summary>
+	void onBoxAClick () { if (GlobalGameData.Menu == 6) Gift ().StartCoroutine (Gift ().BoxA ()); }
+	void onBoxBClick () { if (GlobalGameData.Menu == 6) Gift ().StartCoroutine (Gift ().BoxB ()); }
+	void onBoxCClick () { if (GlobalGameData.Menu == 6) Gift ().StartCoroutine (Gift ().BoxC ()); }
+
+	GameContentCadoBoxTuto Gift ()
+	{
+		return Menu<GameContentCadoBoxTuto> ("PF_MenuTuto");
+	}
 
 	void Share () { Menu<GameContentGameOver> ("PF_MenuGameOver").ShareButton (); }
 	void ShareTweet () { Menu<GameContentGameOver> ("PF_MenuGameOver").ShareTweetButton (); }

@@ -187,16 +187,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		internal static void SetActive(GameObject go, bool value)
-		{
-			if (go.activeField == value) return;
-			if (!value)
-				foreach (var mb in go.Hierarchy().SelectMany(g => g.components).OfType<MonoBehaviour>().Where(m => m.live).ToList())
-				{ mb.live = false; Call(mb, "OnDisable", false, null); }
-			go.activeField = value;
-			if (value && !go.isAsset && sceneBuild == null) Awaken(go.Hierarchy().ToList());
-		}
-
 		/// <summary>Awake then OnEnable for each behaviour of the active objects given; Start comes before its first Update.</summary>
 		static void Awaken(IEnumerable<GameObject> gos)
 		{
@@ -389,16 +379,15 @@ namespace UnityEngine
 
 		// ---- messages ----
 
-		internal static void Message(GameObject go, string name, bool hasArg, object arg, bool broadcast)
+		internal static void Message(GameObject go, string name, bool hasArg, object arg)
 		{
 			int n = 0;
-			var targets = broadcast ? go.Hierarchy().ToList() : new List<GameObject> { go };
-			foreach (var g in targets)
+			foreach (var g in go.Hierarchy().ToList())
 			{
 				if (g.destroyed || !g.activeInHierarchy) continue;
 				foreach (var mb in g.components.OfType<MonoBehaviour>().ToList()) n += Call(mb, name, hasArg, arg);
 			}
-			if (n == 0) Error((broadcast ? "BroadcastMessage " : "SendMessage ") + name + " has no receiver!");
+			if (n == 0) Error("BroadcastMessage " + name + " has no receiver!");
 		}
 
 		/// <summary>Calls the behaviour's method of that name (any access, most derived class first); an IEnumerator result runs as a coroutine.</summary>

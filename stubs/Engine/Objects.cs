@@ -71,9 +71,7 @@ namespace UnityEngine
 			transform = (Transform)EngineHost.CreateComponent(this, typeof(Transform));
 		}
 
-		public bool activeSelf => activeField;
 		public bool activeInHierarchy => activeField && (transform.parentT == null || transform.parentT.go.activeInHierarchy);
-		public void SetActive(bool value) => EngineHost.SetActive(this, value);
 		public bool CompareTag(string t) => tag == t;
 
 		public T GetComponent<T>()
@@ -95,10 +93,8 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 		public Component AddComponent(Type type) => EngineHost.AddComponent(this, type);
 
-		public void SendMessage(string methodName) => EngineHost.Message(this, methodName, false, null, false);
-		public void SendMessage(string methodName, object value) => EngineHost.Message(this, methodName, true, value, false);
-		public void BroadcastMessage(string methodName) => EngineHost.Message(this, methodName, false, null, true);
-		public void BroadcastMessage(string methodName, object parameter) => EngineHost.Message(this, methodName, true, parameter, true);
+		public void BroadcastMessage(string methodName) => EngineHost.Message(this, methodName, false, null);
+		public void BroadcastMessage(string methodName, object parameter) => EngineHost.Message(this, methodName, true, parameter);
 
 		public static GameObject Find(string name) => EngineHost.Live().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		public static GameObject FindGameObjectWithTag(string tag) => EngineHost.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
@@ -121,8 +117,6 @@ namespace UnityEngine
 		public T GetComponent<T>() => go.GetComponent<T>();
 		public Component GetComponent(Type type) => go.GetComponent(type);
 		public Component[] GetComponentsInChildren(Type type) => go.GetComponentsInChildren(type);
-		public void SendMessage(string methodName) => go.SendMessage(methodName);
-		public void SendMessage(string methodName, object value) => go.SendMessage(methodName, value);
 		public void BroadcastMessage(string methodName) => go.BroadcastMessage(methodName);
 		public void BroadcastMessage(string methodName, object parameter) => go.BroadcastMessage(methodName, parameter);
 	}
@@ -156,17 +150,10 @@ namespace UnityEngine
 		public Quaternion rotation { get; set; } = Quaternion.identity;
 		public Vector3 localScale { get; set; } = Vector3.one;
 		public new Vector3 position { get => pos; set => Shift(value - pos); }
-		public Vector3 localPosition
-		{
-			get => parentT == null ? pos : pos - parentT.pos;
-			set => position = parentT == null ? value : parentT.pos + value;
-		}
 		/// <summary>Setting the parent keeps the world position.</summary>
 		public Transform parent { get => parentT; set => SetParent(value); }
-		public int childCount => children.Count;
-		public Transform GetChild(int index) => children[index];
 
-		public void SetParent(Transform p)
+		internal void SetParent(Transform p)
 		{
 			for (var t = p; t != null; t = t.parentT) if (t == this) return;
 			parentT?.children.Remove(this);

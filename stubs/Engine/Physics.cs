@@ -77,7 +77,6 @@ namespace UnityEngine
 		}
 		/// <summary>The fixed layer table: the hero on 8, Ground on 9, one-way floors on 10; unknown names give -1.</summary>
 		public static int NameToLayer(string layerName) => Array.IndexOf(names, layerName);
-		public static string LayerToName(int layer) => layer >= 0 && layer < 32 ? names[layer] ?? "" : "";
 	}
 
 	public static class Physics2D

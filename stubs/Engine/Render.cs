@@ -18,14 +18,12 @@ namespace UnityEngine
 	public class Sprite : Object
 	{
 		public Texture2D texture { get; private set; }
-		public Rect rect { get; private set; }
-		public Vector2 pivot { get; private set; }
 		/// <summary>The art path of the sprite's texture ("" for a sprite made without one).</summary>
 		public string path => texture?.path ?? "";
 		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
 		{
 			if (ReferenceEquals(texture, null)) throw new ArgumentNullException(nameof(texture));
-			return new Sprite { texture = texture, rect = rect, pivot = pivot, name = texture.name };
+			return new Sprite { texture = texture, name = texture.name };
 		}
 	}
 
@@ -54,7 +52,6 @@ namespace UnityEngine
 	{
 		/// <summary>The clip last asked for.</summary>
 		public string lastPlayed { get; private set; }
-		public bool Play(string animation) => Play(animation, PlayMode.StopSameLayer);
 		public bool Play(string animation, PlayMode mode) { lastPlayed = animation; return true; }
 	}
 
@@ -67,7 +64,6 @@ namespace UnityEngine
 	public sealed class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public void Play() => PlayOneShot(clip);
 		public void PlayOneShot(AudioClip clip)
 		{
 			if (clip == null) EngineHost.Error("PlayOneShot was called with a null AudioClip.");
@@ -89,7 +85,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 		public void AddListener(UnityAction call) => listeners.Add(call);
-		public void RemoveAllListeners() => listeners.Clear();
 		public void Invoke() { foreach (var l in listeners.ToList()) l(); }
 
 		/// <summary>For Instantiate: a listener on a component of the copied hierarchy follows to the copy's counterpart.</summary>
@@ -107,7 +102,6 @@ namespace UnityEngine.UI
 	public class Image : Behaviour
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
 		/// <summary>The colour the last CrossFadeColor asked for (null before any).</summary>
 		public Color? crossFadeTarget;
 		public void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) => crossFadeTarget = targetColor;

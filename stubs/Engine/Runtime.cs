@@ -19,23 +19,20 @@ namespace UnityEngine
 	/// <summary>The pointer, fed by the host with SetPointer.</summary>
 	public static class Input
 	{
-		static bool held, pendingDown, pendingUp, down, up;
+		static bool held, pendingDown, down;
 		public static Vector3 mousePosition { get; private set; }
 		public static bool GetMouseButtonDown(int button) => button == 0 && down;
-		public static bool GetMouseButtonUp(int button) => button == 0 && up;
-		public static bool GetMouseButton(int button) => button == 0 && (held || down);
 
-		/// <summary>A change of the pressed state shows as GetMouseButtonDown (or Up) during the next frame only.</summary>
+		/// <summary>A press shows as GetMouseButtonDown during the next frame only.</summary>
 		public static void SetPointer(Vector3 screenPosition, bool pressed)
 		{
 			mousePosition = screenPosition;
 			if (pressed && !held) pendingDown = true;
-			if (!pressed && held) pendingUp = true;
 			held = pressed;
 		}
-		internal static void BeginFrame() { down = pendingDown; up = pendingUp; pendingDown = pendingUp = false; }
-		internal static void EndFrame() { down = up = false; }
-		internal static void Reset() { held = pendingDown = pendingUp = down = up = false; mousePosition = Vector3.zero; }
+		internal static void BeginFrame() { down = pendingDown; pendingDown = false; }
+		internal static void EndFrame() { down = false; }
+		internal static void Reset() { held = pendingDown = down = false; mousePosition = Vector3.zero; }
 	}
 
 	public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
@@ -50,7 +47,6 @@ namespace UnityEngine
 	/// <summary>An orthographic camera of fixed size; the screen centre is the camera's x, y.</summary>
 	public sealed class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 16f;
 
 		public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera")

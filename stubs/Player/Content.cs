@@ -16,8 +16,8 @@ namespace Player
 		const float C = 14.8f;
 
 		/// <summary>
-		/// Prefabs: name, tag, parts (I Image, S SpriteRenderer, A Animation, T TextMesh, Z tap
-		/// zone), then the GameOver.cs method its Button calls, if any.
+		/// Prefabs: name, tag, parts (I Image, S SpriteRenderer, A Animation, T TextMesh, R Rigidbody2D,
+		/// Z tap zone), then the GameOver.cs method its Button calls, if any.
 		/// </summary>
 		static readonly string[] Prefabs = {
 			"PF_TamponRecord Record I", "PF_Highscore Highscore I", "PF_Tuto Box_Tuto I", "PF_TutoZone Tuto_Zone IZ",
@@ -43,7 +43,7 @@ namespace Player
 			"PF_RetryBoxZone Pause_Zone I Retry", "PF_RetryKaddyZone BoxB_Zone I DisplayMenuHeart",
 			"PF_RetryHeart Button_Retry_Coeur IA", "PF_Titre Overlay_Title IA", "PF_Tilt Tilt IA", "PF_MsgZone MsgZone IZ",
 			"PF_MsgZoneRestore MsgZone IZ", "PF_MsgZoneNetwork MsgZone IZ", "PF_Tweet Tweet I ShareTweeter",
-			"PF_FB FB I ShareFacebook", "PF_ExitShare ExitShare I ExitShareButton", "PF_Cassage_Pic Cassage_Pic S",
+			"PF_FB FB I ShareFacebook", "PF_ExitShare ExitShare I ExitShareButton", "PF_Cassage_Pic Cassage_Pic SR",
 			"PF_Tonneau_Descendant Tonneau_Descendant S", "Coin_UI Coin_UI S", "Txtest Untagged T",
 		};
 
@@ -110,7 +110,7 @@ namespace Player
 					go.AddComponent<Animation> ();
 				if (entry [2].Contains ('T'))
 					go.AddComponent<TextMesh> ().text = "Loading...";
-				if (entry [0] == "PF_Cassage_Pic")
+				if (entry [2].Contains ('R'))
 					go.AddComponent<Rigidbody2D> ();
 				if (entry [2].Contains ('Z') || entry.Length > 3)
 					Zone (go, 4, 4);

@@ -34,6 +34,8 @@ public class Main : MonoBehaviour
 
 	GameObject hero;
 	Rigidbody2D body;
+	TextMesh floorsText;
+	TextMesh coinsText;
 	bool firstStart = true;
 	bool paused;
 	Vector3 heroStart;
@@ -54,6 +56,8 @@ public class Main : MonoBehaviour
 			heroStart = hero.transform.position;
 			cameraStart = transform.position;
 			coinUIOffset = GameObject.FindGameObjectWithTag ("Coin_UI").transform.position - cameraStart;
+			floorsText = GameObject.FindGameObjectWithTag ("Score_Nb_Floors").GetComponent<TextMesh> ();
+			coinsText = GameObject.FindGameObjectWithTag ("Score_Nb_Coins").GetComponent<TextMesh> ();
 			GlobalGameData.gamecount = PlayerPrefs.GetInt ("gamenumber");
 			GlobalGameData.gamepubcount = PlayerPrefs.GetInt ("gamepubnbr");
 		}
@@ -80,8 +84,8 @@ public class Main : MonoBehaviour
 			GlobalGameData.scoreNbFloors = 0;
 		}
 		GlobalGameData.scoreNbCoins = PlayerPrefs.GetInt ("nb_coins");
-		GameObject.FindGameObjectWithTag ("Score_Nb_Floors").GetComponent<TextMesh> ().text = GlobalGameData.scoreNbFloors.ToString ();
-		GameObject.FindGameObjectWithTag ("Score_Nb_Coins").GetComponent<TextMesh> ().text = GlobalGameData.scoreNbCoins.ToString ();
+		floorsText.text = GlobalGameData.scoreNbFloors.ToString ();
+		coinsText.text = GlobalGameData.scoreNbCoins.ToString ();
 		GameObject.FindGameObjectWithTag ("Nom_Level").GetComponent<TextMesh> ().text = "Top: " + PlayerPrefs.GetInt ("highscore");
 		if (GameObject.FindGameObjectWithTag ("Coin_UI") == null) {
 			GameObject coinUI = (GameObject)Instantiate (PF_CoinUI, transform.position + coinUIOffset, Quaternion.Euler (0, 0, 0));
@@ -241,7 +245,7 @@ public class Main : MonoBehaviour
 		if (GlobalGameData.triggerNextLevelReached == 1) {
 			GlobalGameData.triggerNextLevelReached = 0;
 			GlobalGameData.scoreNbFloors++;
-			GameObject.FindGameObjectWithTag ("Score_Nb_Floors").GetComponent<TextMesh> ().text = GlobalGameData.scoreNbFloors.ToString ();
+			floorsText.text = GlobalGameData.scoreNbFloors.ToString ();
 			// Reach floor 25 to unlock Shop: the first receptacle comes with the tutorial.
 			if (GlobalGameData.scoreNbFloors == 25 && PlayerPrefs.GetInt ("hearts") == 0) {
 				PlayerPrefs.SetInt ("hearts", 1);
@@ -249,7 +253,7 @@ public class Main : MonoBehaviour
 				tuto.StartCoroutine (tuto.Tuto ());
 			}
 		}
-		GameObject.FindGameObjectWithTag ("Score_Nb_Coins").GetComponent<TextMesh> ().text = GlobalGameData.scoreNbCoins.ToString ();
+		coinsText.text = GlobalGameData.scoreNbCoins.ToString ();
 		if (GlobalGameData.playerHasTheStarPower && Time.time > starPowerEnd)
 			GlobalGameData.playerHasTheStarPower = false;
 	}

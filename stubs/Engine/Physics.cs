@@ -28,13 +28,12 @@ namespace UnityEngine
 			return null;
 		}
 		/// <summary>World box: position plus or minus size times |localScale| over 2.</summary>
-		internal bool Box(out float minX, out float minY, out float maxX, out float maxY)
+		internal void Box(out float minX, out float minY, out float maxX, out float maxY)
 		{
 			var p = transform.position;
 			var s = transform.localScale;
 			float hx = Size.x * Math.Abs(s.x) / 2f, hy = Size.y * Math.Abs(s.y) / 2f;
 			minX = p.x - hx; maxX = p.x + hx; minY = p.y - hy; maxY = p.y + hy;
-			return true;
 		}
 		internal bool Contains(Vector2 pt)
 		{

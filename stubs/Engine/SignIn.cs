@@ -20,11 +20,7 @@ namespace UnityEngine
 			callback?.Invoke(false);
 		}
 
-		public static void ShowLeaderboardUI()
-		{
-			Console.WriteLine("Leaderboard asked for (not signed in)");
-			EngineHost.Log.Add("Leaderboard asked for (not signed in)");
-		}
+		public static void ShowLeaderboardUI() => Debug.Log("Leaderboard asked for (not signed in)");
 	}
 }
 

@@ -252,7 +252,7 @@ public class CollisionDetection : MonoBehaviour {
 							// against the sprite's y plus 0.24.
 							var yPoint = bumpersX2[i].transform.position.y + 0.24f;
 							if (((Component)hit).transform.position.x == bumpersX2[i].transform.position.x) {
-								if (((Component)hit).transform.position.y == yPoint) {
+								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
 									break;
 								}
@@ -277,24 +277,24 @@ public class CollisionDetection : MonoBehaviour {
 							// -0.05 and -3.40, each combined with the same +0.24 in y.
 							xPoint1 = bumpersX2[i].transform.position.x + 3.31f;
 							var yPoint2 = bumpersX2[i].transform.position.y + 0.24f;
-							if (((Component)hit).transform.position.x == xPoint1) {
-								if (((Component)hit).transform.position.y == yPoint2) {
+							if (Mathf.Abs(((Component)hit).transform.position.x - xPoint1) < 0.01f) {
+								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint2) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
 									yPoint1++;
 									if (yPoint1 == 3) break;
 								}
 							}
 							xPoint1 = bumpersX2[i].transform.position.x - 0.05f;
-							if (((Component)hit).transform.position.x == xPoint1) {
-								if (((Component)hit).transform.position.y == yPoint2) {
+							if (Mathf.Abs(((Component)hit).transform.position.x - xPoint1) < 0.01f) {
+								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint2) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
 									yPoint1++;
 									if (yPoint1 == 3) break;
 								}
 							}
 							xPoint1 = bumpersX2[i].transform.position.x - 3.40f;
-							if (((Component)hit).transform.position.x == xPoint1) {
-								if (((Component)hit).transform.position.y == yPoint2) {
+							if (Mathf.Abs(((Component)hit).transform.position.x - xPoint1) < 0.01f) {
+								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint2) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
 									yPoint1++;
 									if (yPoint1 == 3) break;
@@ -422,6 +422,8 @@ public class CollisionDetection : MonoBehaviour {
 				((Component)this.transform.parent).gameObject.tag = "Tonneau_Roulant_Vers_Gauche_Descendant";
 				gobj = (GameObject)Instantiate (PF_Tonneau_Descendant, new Vector3 (((Component)((Component)this.transform.parent).gameObject.transform).position.x, ((Component)((Component)this.transform.parent).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
 				gobj.transform.parent = ((Component)this).transform;
+			} else {
+				return;
 			}
 			((Component)((Component)this.transform.parent).gameObject.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
 			// The coroutine runs on this component but moves the parent. With wayPoints6 it steps

@@ -282,7 +282,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 							// The trigger for Bumper_X_2 sits 0.24 units above its visual, so the
 							// match uses that offset.
 							y = GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position.y + 0.24f;
-							if (hit.transform.position.x == GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position.x && hit.transform.position.y == y)
+							if (hit.transform.position.x == GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position.x && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
 								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
 								break;
@@ -307,7 +307,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 							// a wobble, after which the loop stops.
 							float x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.x + 3.31f;
 							y = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.y + 0.24f;
-							if (hit.transform.position.x == x && hit.transform.position.y == y)
+							if (Mathf.Abs(hit.transform.position.x - x) < 0.01f && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
 								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
 								num++;
@@ -317,7 +317,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 								}
 							}
 							x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.x - 0.05f;
-							if (hit.transform.position.x == x && hit.transform.position.y == y)
+							if (Mathf.Abs(hit.transform.position.x - x) < 0.01f && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
 								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
 								num++;
@@ -327,7 +327,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 								}
 							}
 							x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.x - 3.4f;
-							if (hit.transform.position.x == x && hit.transform.position.y == y)
+							if (Mathf.Abs(hit.transform.position.x - x) < 0.01f && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
 								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
 								num++;
@@ -500,6 +500,10 @@ public class CollisionDetectionTonneau : MonoBehaviour
 				((Component)((Component)transform.parent).gameObject).tag = "Tonneau_Roulant_Vers_Gauche_Descendant";
 				gameObject5 = (GameObject)UnityEngine.Object.Instantiate(PF_Tonneau_Descendant, new Vector3(((Component)((Component)transform.parent).gameObject).transform.position.x, ((Component)((Component)transform.parent).gameObject).transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
 				gameObject5.transform.parent = transform;
+			}
+			else
+			{
+				return;
 			}
 			((Component)((Component)transform.parent).gameObject.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
 			StartCoroutine(MoveObjectDescenteTonneau(((Component)transform.parent).gameObject.transform, ((Component)transform.parent).gameObject.transform.position, ((Component)transform.parent).gameObject.transform.position, 1f, wayPoints6));

@@ -124,7 +124,7 @@ public virtual IEnumerator  BoxC (){
 		
 		// The roll picks the prize label and the coin amount together. If no branch matches,
 		// Coin_Amount stays 0 and the label sprite is not replaced.
-		Random_Prez = Random.Range(1, 3);
+		Random_Prez = Random.Range(1, 4);
 		spriteHearts = new Sprite();
 		if(Random_Prez == 1)
 		{
@@ -291,7 +291,7 @@ public virtual IEnumerator  BoxB (){
 		buttonBoxB.GetComponent<Image>().sprite = spriteHearts;
 		
 		
-		Random_Prez = Random.Range(1, 3);
+		Random_Prez = Random.Range(1, 4);
 		spriteHearts = new Sprite();
 		if(Random_Prez == 1)
 		{
@@ -444,7 +444,7 @@ public virtual IEnumerator  BoxA (){
 		buttonBoxA.GetComponent<Image>().sprite = spriteHearts;
 		
 		
-		Random_Prez = Random.Range(1, 3);
+		Random_Prez = Random.Range(1, 4);
 		spriteHearts = new Sprite();
 		if(Random_Prez == 1)
 		{

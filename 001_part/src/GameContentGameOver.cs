@@ -373,10 +373,9 @@ public class GameContentGameOver : MonoBehaviour
 
                 long hourdiff = 0;
                 hourdiff = 0;
-                // TimeSpan.Minutes is only the minutes part (0 to 59), not the total, so a goal 2
-                // hours 5 minutes away shows "5 MIN.". Only AlarmNumber 5 sets a goal beyond an
-                // hour.
-                hourdiff = (timegoal - System.DateTime.Now).Minutes;  
+                // The whole wait in minutes, so a goal 2 hours 5 minutes away shows "125 MIN.".
+                // Only AlarmNumber 5 sets a goal beyond an hour.
+                hourdiff = (long)(timegoal - System.DateTime.Now).TotalMinutes;  
 
                 TxtCadeau2.GetComponent<TextMesh>().text = hourdiff + " MIN.";
                 TxtCadeau2.GetComponent<TextMesh>().characterSize = 0.3f;
@@ -496,8 +495,8 @@ public class GameContentGameOver : MonoBehaviour
         int Heart_Bank = 0;
                         Heart_Bank = PlayerPrefs.GetInt("coeurs");
                         // Needs at least one banked heart, and the screen must have finished
-                        // building. Otherwise the heart purchase menu is opened through
-                        // Menu_Heart.
+                        // building. With no banked heart the heart purchase menu is opened through
+                        // Menu_Heart; a press before the screen is built is ignored.
                         if (Heart_Bank > 0 && WaitRestartButton == 1 && GlobalGameData.interrupt == 1) {
                         GameObject titleScreen = null;
                         GameObject.FindGameObjectWithTag("Score_Nb_Floors").GetComponent<TextMesh>().text = "";
@@ -562,7 +561,7 @@ public class GameContentGameOver : MonoBehaviour
                                // restart.
                                RetryButton();
                         }
-                        else {
+                        else if (WaitRestartButton == 1 && GlobalGameData.interrupt == 1) {
                             Camera.main.BroadcastMessage("Menu_Heart");
                         }
     }

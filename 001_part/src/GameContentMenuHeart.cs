@@ -548,7 +548,7 @@ public class GameContentMenuHeart : MonoBehaviour {
 					pf_menu_retry = GameObject.FindGameObjectWithTag("PF_MenuGameOver");
 					// The coroutine runs on the game-over object, so it keeps running after this
 					// page is destroyed below.
-					StartCoroutine(pf_menu_retry.GetComponent<GameContentGameOver>().GameOver());
+					pf_menu_retry.GetComponent<GameContentGameOver>().StartCoroutine(pf_menu_retry.GetComponent<GameContentGameOver>().GameOver());
 				
 			}else{
 				 //account Shop

@@ -485,12 +485,8 @@ public class GameContentPlayerSelect : MonoBehaviour
         gameObject4 = GameObject.FindGameObjectWithTag("wheel");
         GameObject gameObject5 = null;
         gameObject5 = GameObject.FindGameObjectWithTag("wheel2");
-        // Adds 45 to the raw z component of the wheel2 rotation quaternion and writes the
-        // quaternion back.
-        float wheelZ = gameObject5.transform.rotation.z + 45;
-        Quaternion wheelRotation = gameObject5.transform.rotation;
-        wheelRotation.z = wheelZ;
-        gameObject5.transform.rotation = wheelRotation;
+        // Turns wheel2 a further 45 degrees about z.
+        gameObject5.transform.rotation = gameObject5.transform.rotation * Quaternion.Euler(0, 0, 45);
         GameObject gameObject6 = null;
         gameObject6 = GameObject.FindGameObjectWithTag("Player_HolderPrv");
         GameObject gameObject7 = null;

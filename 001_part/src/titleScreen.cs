@@ -608,10 +608,7 @@ public class titleScreen : MonoBehaviour {
 		tmpPos6.z = tmp6;
 		obj_Wheel2.transform.position = tmpPos6;
 
-		float test = obj_Wheel2.transform.rotation.z + 45;
-		Quaternion rotTest = obj_Wheel2.transform.rotation;
-		rotTest.z = test;
-		obj_Wheel2.transform.rotation = rotTest;
+		obj_Wheel2.transform.rotation = obj_Wheel2.transform.rotation * Quaternion.Euler(0, 0, 45);
 
 
 

@@ -49,23 +49,25 @@ public class GameOverMenuTests : Play
 	[Fact]
 	public void GiftScreenTakesOnePickAndEachPrizeMatchesItsLabel()
 	{
-		var prizes = new HashSet<int>();
-		for (int seed = 1; seed <= 8; seed++) {
+		var prizes = new HashSet<string>();
+		for (int seed = 1; seed <= 15; seed++) {
 			Seed(seed);
 			Title(("timegoal", Past), ("gamenumber", 1), ("nb_coins", 0)); GameOver();
-			Tap("BoxA_Zone"); Tap("BoxC"); Tap("BoxA"); Tap("BoxB"); Wait(1);
-			Assert.Equal("GFX/box9", Sprite("BoxC"));
-			Assert.True(Sprite("BoxA") == null && Sprite("BoxB") == null);
+			int box = seed % 3;
+			Tap("BoxA_Zone"); Tap("Box" + "ABC"[box]); Tap("BoxA"); Tap("BoxB"); Tap("BoxC"); Wait(1);
+			for (int other = 0; other < 3; other++)
+				Assert.Equal(other == box ? "GFX/box9" : null, Sprite("Box" + "ABC"[other]));
 			int prize = Pref("nb_coins");
 			Assert.Contains(prize, Prizes);
-			Assert.Equal("GFX/x" + prize, Sprite("Cadeau3"));
+			Assert.Equal("GFX/x" + prize, Sprite("Cadeau" + (box + 1)));
 			Wait(3);
 			// The count-up runs on the gift menu, which goes 1.5 s after the coins fly: a 60 stops short.
 			Assert.Equal(prize, Pref("nb_coins"));
 			Assert.InRange(Coins(), Math.Min(prize, 50), prize);
-			prizes.Add(prize);
+			prizes.Add("ABC"[box] + " " + prize);
 		}
-		Assert.True(prizes.Count > 1);
+		// Each box can give each of the three prizes.
+		Assert.Equal(9, prizes.Count);
 		NoErrors();
 	}
 
@@ -76,6 +78,7 @@ public class GameOverMenuTests : Play
 		Assert.Equal("New Character", Text("Txt6"));
 		Tap("Box_Perso"); Wait(1);
 		Assert.True(Shown("Image_elevator"));
+		Assert.Equal(45, Turn("wheel2"), 1);
 		Tap("Button_elevator"); Wait(5);
 		int hero = Pref("Lst_Plyr_ID");
 		Assert.True(Pref("perso" + hero) == 1 && Pref("nb_coins") == 50 && Coins() == 50);

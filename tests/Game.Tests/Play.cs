@@ -50,6 +50,13 @@ public abstract class Play : IDisposable
 	protected static bool Shown(string tag) => Game.Find(tag) != null;
 	protected static int Pref(string key) => PlayerPrefs.GetInt(key);
 
+	/// <summary>The turn about z, in degrees, of the object with that tag.</summary>
+	protected static double Turn(string tag)
+	{
+		Quaternion rotation = Game.Find(tag).transform.rotation;
+		return 2 * Math.Atan2(rotation.z, rotation.w) * 180 / Math.PI;
+	}
+
 	/// <summary>
 	/// Starts a run on that level and lets it go until the hero dies and game over is built.
 	/// </summary>

@@ -86,6 +86,11 @@ public class RunTests : Play
 		Wait(0.6f);
 		GameObject barrel = Game.Find("Tonneau_Roulant_Vers_Gauche_Descendant");
 		Assert.False(barrel.GetComponent<SpriteRenderer>().enabled);
+		// A ladder top met on the way down starts no second descent.
+		GameObject top = new GameObject("top");
+		top.layer = LayerMask.NameToLayer("Collider_Haut_Echelle");
+		top.transform.position = barrel.transform.position;
+		top.AddComponent<BoxCollider2D>().isTrigger = true;
 		Wait(2.5f);
 		Assert.Equal(7.5f, barrel.transform.position.y, 2);
 		Assert.Equal(2, GlobalGameData.gameState);
@@ -148,7 +153,11 @@ public class RunTests : Play
 		Game.Level("Hazards");
 		Tap("Start_Zone");
 		GlobalGameData.scoreNbFloors = 57;
-		Wait(12);
+		Wait(11);
+		// Pressed before the screen is built: ignored.
+		Tap("Pause_Zone");
+		Assert.False(Shown("PF_MenuHeart"));
+		Wait(1);
 		Assert.Equal("Retry at floor 50 ?", Text("Txt1"));
 		Assert.Equal("X 2", Text("Txt2"));
 		Tap("Pause_Zone");
@@ -179,7 +188,7 @@ public class RunTests : Play
 		Wait(1);
 		Tap("Start_Zone");
 		GlobalGameData.scoreNbFloors = 25;
-		Wait(11);
+		Wait(12);
 		Assert.Equal("Buy Hearts to retry at floor 25 ?", Text("Txt1"));
 		Tap("Pause_Zone");
 		Assert.True(Shown("PF_MenuHeart"));

@@ -43,6 +43,8 @@ public class SelectTests : Play
 		Tap("Plyr_Slct_Rght");
 		Tap("Plyr_Slct_Rght");
 		Assert.Equal("Reach 75th floor", Text("Txt1"));
+		// The wheel turns 45 degrees a step, from its 180.
+		Assert.Equal(270, Turn("wheel2"), 1);
 		Assert.Equal(Heroes + "heron4", Art("Player_HolderCur"));
 		Assert.True(Shown("Button_BuyPlyrSlct") && !Shown("Button_StartPlyrSlct"));
 

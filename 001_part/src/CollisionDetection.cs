@@ -95,103 +95,103 @@ public class CollisionDetection : MonoBehaviour {
 		// Reused for each debris piece. Each piece gets its own timed Destroy before the variable
 		// is overwritten.
 		GameObject tonneauCasse = null;
-		if (((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Hero") {
+		if (GetComponent<Collider2D>().tag == "Hero") {
 			// These markers are destroyed on first contact, so each one raises its level flag only
 			// once.
-			if (((Component)hit).gameObject.tag == "Next_Level") {
-				Destroy (((Component)hit).gameObject);
-				GlobalGameData.triggerSpawnNextLevel = (int) 1;
-			} else if (((Component)hit).gameObject.tag == "Next_Level_Reached") {
-				Destroy (((Component)hit).gameObject);
-				GlobalGameData.triggerNextLevelReached = (int) 1;
+			if (hit.gameObject.tag == "Next_Level") {
+				Destroy (hit.gameObject);
+				GlobalGameData.triggerSpawnNextLevel = 1;
+			} else if (hit.gameObject.tag == "Next_Level_Reached") {
+				Destroy (hit.gameObject);
+				GlobalGameData.triggerNextLevelReached = 1;
 			} else {
-				if (((Component)hit).gameObject.tag == "Pic") {
+				if (hit.gameObject.tag == "Pic") {
                     // Without the star this is death. With the star the spike is removed and
                     // replaced by four debris pieces.
                     if (GlobalGameData.playerHasTheStarPower != true) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDiying);
-						((Component)Camera.main).BroadcastMessage ("ReceiverFunction", "Hero died !");
+						GetComponent<AudioSource>().PlayOneShot(soundDiying);
+						Camera.main.BroadcastMessage ("ReceiverFunction", "Hero died !");
 					} else {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
+						GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
 						// Debris spawns at the hero's x,y, not the spike's, at z -4. The four
 						// velocities pair up as mirrored left/right throws: (±19.2, 102) and
 						// (±22.4, 85).
-						Destroy (((Component)hit).gameObject);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
+						Destroy (hit.gameObject);
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
 						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (-19.2f, 102, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (-19.2f, 102, 0);
 						// Each piece lives 0.33 s, so the burst is short and leaves nothing
 						// behind.
 						Destroy (tonneauCasse, 0.33f);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
 						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (19.2f, 102, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (19.2f, 102, 0);
 						Destroy (tonneauCasse, 0.33f);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
 						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (-22.4f, 85, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (-22.4f, 85, 0);
 						Destroy (tonneauCasse, 0.33f);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
 						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (22.4f, 85, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (22.4f, 85, 0);
 						Destroy (tonneauCasse, 0.33f);
 					}
-				} else if (((Component)hit).gameObject.tag == "Croco_Police") {
+				} else if (hit.gameObject.tag == "Croco_Police") {
                     // Police crocs kill without the star but are never destroyed. With the star
                     // the contact is simply ignored.
                     if (GlobalGameData.playerHasTheStarPower != true) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDiying);
-						((Component)Camera.main).BroadcastMessage ("ReceiverFunction", "Hero died !");
+						GetComponent<AudioSource>().PlayOneShot(soundDiying);
+						Camera.main.BroadcastMessage ("ReceiverFunction", "Hero died !");
 					}
-				} else if (((Component)hit).gameObject.tag == "Scie_Croco" || ((Component)hit).gameObject.tag == "Scie_Croco_Vers_Gauche" || ((Component)hit).gameObject.tag == "Scie_Croco_Vers_Droite") {
+				} else if (hit.gameObject.tag == "Scie_Croco" || hit.gameObject.tag == "Scie_Croco_Vers_Gauche" || hit.gameObject.tag == "Scie_Croco_Vers_Droite") {
                     // All three saw tags are handled alike. The debris gets the saw sprite, while
                     // the prefab and tags are shared with the spike debris.
                     if (GlobalGameData.playerHasTheStarPower != true) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDiying);
-						((Component)Camera.main).BroadcastMessage ("ReceiverFunction", "Hero died !");
+						GetComponent<AudioSource>().PlayOneShot(soundDiying);
+						Camera.main.BroadcastMessage ("ReceiverFunction", "Hero died !");
 					} else {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
-						Destroy (((Component)hit).gameObject);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-						((SpriteRenderer) tonneauCasse.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageScie;
+						GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
+						Destroy (hit.gameObject);
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
 						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (-19.2f, 102, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (-19.2f, 102, 0);
 						Destroy (tonneauCasse, 0.33f);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-						((SpriteRenderer) tonneauCasse.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageScie;
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
 						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (19.2f, 102, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (19.2f, 102, 0);
 						Destroy (tonneauCasse, 0.33f);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-						((SpriteRenderer) tonneauCasse.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageScie;
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
 						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (-22.4f, 85, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (-22.4f, 85, 0);
 						Destroy (tonneauCasse, 0.33f);
-						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-						((SpriteRenderer) tonneauCasse.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageScie;
+						tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
 						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
-						((Component)tonneauCasse.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (22.4f, 85, 0);
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (22.4f, 85, 0);
 						Destroy (tonneauCasse, 0.33f);
 					}
-				} else if (((Component)hit).gameObject.tag == "Eclair_On") {
+				} else if (hit.gameObject.tag == "Eclair_On") {
                     // Only the "On" tags are lethal, so a lightning or laser in its off state gets
                     // no branch here and is harmless.
                     if (GlobalGameData.playerHasTheStarPower != true) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDiying);
-						((Component)Camera.main).BroadcastMessage ("ReceiverFunction", "Hero died !");
+						GetComponent<AudioSource>().PlayOneShot(soundDiying);
+						Camera.main.BroadcastMessage ("ReceiverFunction", "Hero died !");
 					}
-				} else if (((Component)hit).gameObject.tag == "Laser_On") {
+				} else if (hit.gameObject.tag == "Laser_On") {
                     if (GlobalGameData.playerHasTheStarPower != true) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDiying);
-						((Component)Camera.main).BroadcastMessage ("ReceiverFunction", "Hero died !");
+						GetComponent<AudioSource>().PlayOneShot(soundDiying);
+						Camera.main.BroadcastMessage ("ReceiverFunction", "Hero died !");
 					}
-				} else if (((Component)hit).gameObject.tag == "Star_Moving_To_The_Left" || ((Component)hit).gameObject.tag == "Star_Moving_To_The_Right") {
-					((Component)this).GetComponent<AudioSource>().PlayOneShot(soundCatchStar);
+				} else if (hit.gameObject.tag == "Star_Moving_To_The_Left" || hit.gameObject.tag == "Star_Moving_To_The_Right") {
+					GetComponent<AudioSource>().PlayOneShot(soundCatchStar);
 					// The star is destroyed before the broadcast, so the receiver cannot find it
 					// by tag.
-					Destroy (((Component)hit).gameObject);
-					((Component)Camera.main).BroadcastMessage ("ReceiverFunctionHeroDidCatchAStar", "Hero did catch a star !");
-				} else if (((Component)hit).gameObject.tag == "Piece") {
+					Destroy (hit.gameObject);
+					Camera.main.BroadcastMessage ("ReceiverFunctionHeroDidCatchAStar", "Hero did catch a star !");
+				} else if (hit.gameObject.tag == "Piece") {
 					// The running total is written to PlayerPrefs on every coin, so it survives
 					// even if the session ends abruptly.
 					GlobalGameData.scoreNbCoins++;
@@ -200,27 +200,27 @@ public class CollisionDetection : MonoBehaviour {
 					// one of the three sounds plays.
 					var coinSound = UnityEngine.Random.Range (0, 3);
 					if (coinSound == 0) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundCoin1);
+						GetComponent<AudioSource>().PlayOneShot(soundCoin1);
 					} else if (coinSound == 1) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundCoin2);
+						GetComponent<AudioSource>().PlayOneShot(soundCoin2);
 					} else if (coinSound == 2) {
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundCoin3);
+						GetComponent<AudioSource>().PlayOneShot(soundCoin3);
 					}
 					// Destroying the coin here stops a second trigger from counting it twice.
-					Destroy (((Component)hit).gameObject);
-				}  else if (((Component)hit).gameObject.tag == "Bumper_To_The_Top") {
+					Destroy (hit.gameObject);
+				}  else if (hit.gameObject.tag == "Bumper_To_The_Top") {
 					// Bounce only when not already moving up faster than 0.002. This keeps the
 					// hero from being re-launched each time he passes through the bumper on the
 					// way up.
-					if (((Component)this.transform).GetComponent<Rigidbody2D>().velocity.y < 0.002f) {
+					if (GetComponent<Rigidbody2D>().velocity.y < 0.002f) {
 						// Throttles the simple bumper sound. Closely spaced hits inside
 						// maxDurationBeforeSpawningBumperSound play it once.
 						if ((Time.time - GlobalGameData.lastTimeBumperSoundWasTriggered > GlobalGameData.maxDurationBeforeSpawningBumperSound)) {
 							GlobalGameData.lastTimeBumperSoundWasTriggered = Time.time;
-							((Component)this).GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
+							GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
 						}
-						((Component)this.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (((Component)this.transform).GetComponent<Rigidbody2D>().velocity.x, 0, 0);
-						((Component)this.transform).GetComponent<Rigidbody2D>().velocity = ((Component)this.transform).GetComponent<Rigidbody2D>().velocity + (Vector2) new Vector3 (0, GlobalGameData.jumpForce, 0);
+						GetComponent<Rigidbody2D>().velocity = new Vector3 (GetComponent<Rigidbody2D>().velocity.x, 0, 0);
+						GetComponent<Rigidbody2D>().velocity = GetComponent<Rigidbody2D>().velocity + (Vector2) new Vector3 (0, GlobalGameData.jumpForce, 0);
 						// This switches collisions off globally between layers 8 and 9, for every
 						// object on them, and this handler never turns it back on.
 						Physics2D.IgnoreLayerCollision(8, 9, true);
@@ -229,21 +229,21 @@ public class CollisionDetection : MonoBehaviour {
 						// Only a pink bumper placed at exactly the trigger's x and y is animated.
 						var pinkBumpers = GameObject.FindGameObjectsWithTag("Pink_Bumper");
 						int i = 0; for (var count = pinkBumpers.Length; i < count; i++) {
-							if (pinkBumpers[i].transform.position.x == ((Component)hit).transform.position.x) {
-								if (pinkBumpers[i].transform.position.y == ((Component)hit).transform.position.y) {
+							if (pinkBumpers[i].transform.position.x == hit.transform.position.x) {
+								if (pinkBumpers[i].transform.position.y == hit.transform.position.y) {
 									StartCoroutine (MoveObject3(pinkBumpers[i].transform, pinkBumpers[i].transform.position, pinkBumpers[i].transform.position, 18, wayPointsPinkBumpersToTheTop));
 									break;
 								}
 							}
 						}
 					}
-				} else if (((Component)hit).gameObject.tag == "Bumper_To_The_Top_2") {
-					if (((Component)this.transform).GetComponent<Rigidbody2D>().velocity.y < 0.002f) {
+				} else if (hit.gameObject.tag == "Bumper_To_The_Top_2") {
+					if (GetComponent<Rigidbody2D>().velocity.y < 0.002f) {
 						// Launches 1.95 times the normal jump and resets nbDelayedJumps.
-						GlobalGameData.nbDelayedJumps = (int) 0;
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
-						((Component)this.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (((Component)this.transform).GetComponent<Rigidbody2D>().velocity.x, 0, 0);
-						((Component)this.transform).GetComponent<Rigidbody2D>().velocity = ((Component)this.transform).GetComponent<Rigidbody2D>().velocity + (Vector2) new Vector3 (0, GlobalGameData.jumpForce * 1.95f, 0);
+						GlobalGameData.nbDelayedJumps = 0;
+						GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
+						GetComponent<Rigidbody2D>().velocity = new Vector3 (GetComponent<Rigidbody2D>().velocity.x, 0, 0);
+						GetComponent<Rigidbody2D>().velocity = GetComponent<Rigidbody2D>().velocity + (Vector2) new Vector3 (0, GlobalGameData.jumpForce * 1.95f, 0);
 						Physics2D.IgnoreLayerCollision(8, 9, true);
 
 						var bumpersX2 = GameObject.FindGameObjectsWithTag("Bumper_X_2");
@@ -251,25 +251,25 @@ public class CollisionDetection : MonoBehaviour {
 							// The trigger sits 0.24 above its bumper sprite, so the match is made
 							// against the sprite's y plus 0.24.
 							var yPoint = bumpersX2[i].transform.position.y + 0.24f;
-							if (((Component)hit).transform.position.x == bumpersX2[i].transform.position.x) {
-								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint) < 0.01f) {
+							if (hit.transform.position.x == bumpersX2[i].transform.position.x) {
+								if (Mathf.Abs(hit.transform.position.y - yPoint) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
 									break;
 								}
 							}
 						}
 					}
-				} else if (((Component)hit).gameObject.tag == "Bumper_To_The_Top_3") {
+				} else if (hit.gameObject.tag == "Bumper_To_The_Top_3") {
 					// Same launch as Bumper_To_The_Top_2, but one trigger drives up to three
 					// bumper sprites.
-					if (((Component)this.transform).GetComponent<Rigidbody2D>().velocity.y < 0.002f) {
-						GlobalGameData.nbDelayedJumps = (int) 0;
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
-						((Component)this.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (((Component)this.transform).GetComponent<Rigidbody2D>().velocity.x, 0, 0);
-						((Component)this.transform).GetComponent<Rigidbody2D>().velocity = ((Component)this.transform).GetComponent<Rigidbody2D>().velocity + (Vector2) new Vector3 (0, GlobalGameData.jumpForce * 1.95f, 0);
+					if (GetComponent<Rigidbody2D>().velocity.y < 0.002f) {
+						GlobalGameData.nbDelayedJumps = 0;
+						GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
+						GetComponent<Rigidbody2D>().velocity = new Vector3 (GetComponent<Rigidbody2D>().velocity.x, 0, 0);
+						GetComponent<Rigidbody2D>().velocity = GetComponent<Rigidbody2D>().velocity + (Vector2) new Vector3 (0, GlobalGameData.jumpForce * 1.95f, 0);
 						Physics2D.IgnoreLayerCollision(8, 9, true);
 						// Counts animated bumpers. The loop stops once three have been started.
-						var yPoint1 = 0;
+						var nbAnimatedBumpers = 0;
 						var xPoint1 = 0.0f;
 						var bumpersX2 = GameObject.FindGameObjectsWithTag("Bumper_X_2");
 						for (int i = 0, count = bumpersX2.Length; i < count; i++) {
@@ -277,159 +277,158 @@ public class CollisionDetection : MonoBehaviour {
 							// -0.05 and -3.40, each combined with the same +0.24 in y.
 							xPoint1 = bumpersX2[i].transform.position.x + 3.31f;
 							var yPoint2 = bumpersX2[i].transform.position.y + 0.24f;
-							if (Mathf.Abs(((Component)hit).transform.position.x - xPoint1) < 0.01f) {
-								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint2) < 0.01f) {
+							if (Mathf.Abs(hit.transform.position.x - xPoint1) < 0.01f) {
+								if (Mathf.Abs(hit.transform.position.y - yPoint2) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
-									yPoint1++;
-									if (yPoint1 == 3) break;
+									nbAnimatedBumpers++;
+									if (nbAnimatedBumpers == 3) break;
 								}
 							}
 							xPoint1 = bumpersX2[i].transform.position.x - 0.05f;
-							if (Mathf.Abs(((Component)hit).transform.position.x - xPoint1) < 0.01f) {
-								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint2) < 0.01f) {
+							if (Mathf.Abs(hit.transform.position.x - xPoint1) < 0.01f) {
+								if (Mathf.Abs(hit.transform.position.y - yPoint2) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
-									yPoint1++;
-									if (yPoint1 == 3) break;
+									nbAnimatedBumpers++;
+									if (nbAnimatedBumpers == 3) break;
 								}
 							}
 							xPoint1 = bumpersX2[i].transform.position.x - 3.40f;
-							if (Mathf.Abs(((Component)hit).transform.position.x - xPoint1) < 0.01f) {
-								if (Mathf.Abs(((Component)hit).transform.position.y - yPoint2) < 0.01f) {
+							if (Mathf.Abs(hit.transform.position.x - xPoint1) < 0.01f) {
+								if (Mathf.Abs(hit.transform.position.y - yPoint2) < 0.01f) {
 									StartCoroutine (MoveObject3(bumpersX2[i].transform, bumpersX2[i].transform.position, bumpersX2[i].transform.position, 18, wayPointsPinkBumpersToTheTop2));
-									yPoint1++;
-									if (yPoint1 == 3) break;
+									nbAnimatedBumpers++;
+									if (nbAnimatedBumpers == 3) break;
 								}
 							}
 						}
 					}
-				} else if (((Component)hit).gameObject.tag == "Bumper_45_From_The_Left") {
+				} else if (hit.gameObject.tag == "Bumper_45_From_The_Left") {
 					// Diagonal launch to the right: 0.16 of jumpForce in x and 1.65 in y. It
 					// replaces the whole velocity instead of adding to it.
-					GlobalGameData.nbDelayedJumps = (int) 0;
-					((Component)this).GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
+					GlobalGameData.nbDelayedJumps = 0;
+					GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
                     // playerDirection 2 pairs with rightward movement here and 1 with leftward, as
                     // the x velocity signs in these branches show.
-                    GlobalGameData.playerDirection = (int) 2;
-					((Component)this.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 ((GlobalGameData.jumpForce * 0.16f), (GlobalGameData.jumpForce * 1.65f), 0);
+                    GlobalGameData.playerDirection = 2;
+					GetComponent<Rigidbody2D>().velocity = new Vector3 ((GlobalGameData.jumpForce * 0.16f), (GlobalGameData.jumpForce * 1.65f), 0);
 					Physics2D.IgnoreLayerCollision(8, 9, true);
 					// Every bumper with this tag is animated, not just the one hit.
 					var bumpers45 = GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left");
 					for (int i = 0, count = bumpers45.Length; i < count; i++) {
 						StartCoroutine (MoveObject3(bumpers45[i].transform, bumpers45[i].transform.position, bumpers45[i].transform.position, 18, wayPointsBumpers45ToTheRight));
 					}
-				} else if (((Component)hit).gameObject.tag == "Bumper_45_From_The_Right") {
-					GlobalGameData.nbDelayedJumps = (int) 0;
-					((Component)this).GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
+				} else if (hit.gameObject.tag == "Bumper_45_From_The_Right") {
+					GlobalGameData.nbDelayedJumps = 0;
+					GetComponent<AudioSource>().PlayOneShot(soundBumpersOranges);
                     // Mirror of the left-hand launch. Its animation runs at speed 16 instead of
                     // 18, so each segment is a little slower.
-                    GlobalGameData.playerDirection = (int) 1;
-					((Component)this.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (0, 0, 0);
-					((Component)this.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (-(GlobalGameData.jumpForce * 0.16f), GlobalGameData.jumpForce * 1.65f, 0);
+                    GlobalGameData.playerDirection = 1;
+					GetComponent<Rigidbody2D>().velocity = new Vector3 (0, 0, 0);
+					GetComponent<Rigidbody2D>().velocity = new Vector3 (-(GlobalGameData.jumpForce * 0.16f), GlobalGameData.jumpForce * 1.65f, 0);
 					Physics2D.IgnoreLayerCollision(8, 9, true);
 					var bumpers45 = GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right");
 					for (int i = 0, count = bumpers45.Length; i < count; i++) {
 						StartCoroutine (MoveObject3(bumpers45[i].transform, bumpers45[i].transform.position, bumpers45[i].transform.position, 16, wayPointsBumpers45ToTheLeft));
 					}
-				} else if (((Component)hit).gameObject.tag == "Bumper_To_The_Right") {
+				} else if (hit.gameObject.tag == "Bumper_To_The_Right") {
 					// Side bumpers only turn the hero and notify the camera. Velocity is left to
 					// whatever reads playerDirection.
-					GlobalGameData.playerDirection = (int) 2;
+					GlobalGameData.playerDirection = 2;
 					if ((Time.time - GlobalGameData.lastTimeBumperSoundWasTriggered > GlobalGameData.maxDurationBeforeSpawningBumperSound)) {
 						GlobalGameData.lastTimeBumperSoundWasTriggered = Time.time;
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
+						GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
 					}
-					((Component)Camera.main).BroadcastMessage ("ReceiverFunctionHeroDidHitVerticalBumper", "Hero did hit a vertical bumper !");
+					Camera.main.BroadcastMessage ("ReceiverFunctionHeroDidHitVerticalBumper", "Hero did hit a vertical bumper !");
 					// Same exact-position lookup as the upward pink bumper.
 					var pinkBumpers = GameObject.FindGameObjectsWithTag("Pink_Bumper");
 					int i = 0; for (var count = pinkBumpers.Length; i < count; i++) {
-						if (pinkBumpers[i].transform.position.x == ((Component)hit).transform.position.x) {
-							if (pinkBumpers[i].transform.position.y == ((Component)hit).transform.position.y) {
+						if (pinkBumpers[i].transform.position.x == hit.transform.position.x) {
+							if (pinkBumpers[i].transform.position.y == hit.transform.position.y) {
 								StartCoroutine (MoveObject3(pinkBumpers[i].transform, pinkBumpers[i].transform.position, pinkBumpers[i].transform.position, 18, wayPointsPinkBumpersToTheRight));
 								break;
 							}
 						}
 					}
-				} else if (((Component)hit).gameObject.tag == "Bumper_To_The_Left") {
-					GlobalGameData.playerDirection = (int) 1;
+				} else if (hit.gameObject.tag == "Bumper_To_The_Left") {
+					GlobalGameData.playerDirection = 1;
 					if ((Time.time - GlobalGameData.lastTimeBumperSoundWasTriggered > GlobalGameData.maxDurationBeforeSpawningBumperSound)) {
 						GlobalGameData.lastTimeBumperSoundWasTriggered = Time.time;
-						((Component)this).GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
+						GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
 					}
-					((Component)Camera.main).BroadcastMessage ("ReceiverFunctionHeroDidHitVerticalBumper", "Hero did hit a vertical bumper !");
+					Camera.main.BroadcastMessage ("ReceiverFunctionHeroDidHitVerticalBumper", "Hero did hit a vertical bumper !");
 					var pinkBumpers = GameObject.FindGameObjectsWithTag("Pink_Bumper");
 					int i = 0; for (var count = pinkBumpers.Length; i < count; i++) {
-						if (pinkBumpers[i].transform.position.x == ((Component)hit).transform.position.x) {
-							if (pinkBumpers[i].transform.position.y == ((Component)hit).transform.position.y) {
+						if (pinkBumpers[i].transform.position.x == hit.transform.position.x) {
+							if (pinkBumpers[i].transform.position.y == hit.transform.position.y) {
 								StartCoroutine (MoveObject3(pinkBumpers[i].transform, pinkBumpers[i].transform.position, pinkBumpers[i].transform.position, 18, wayPointsPinkBumpersToTheLeft));
 								break;
 							}
 						}
 					}
-				} else if (((Component)hit).gameObject.tag == "Teleportation") {
+				} else if (hit.gameObject.tag == "Teleportation") {
 					// Wraps the hero to the far side. From x <= 0 he goes to 14.893, otherwise to
 					// -14.873. Only x changes, so height and depth are kept.
-					if (((Component)this).transform.position.x <= 0) {
-						((Component)this).transform.position = new Vector3 (14.893f, ((Component)this).transform.position.y, ((Component)this).transform.position.z);
+					if (transform.position.x <= 0) {
+						transform.position = new Vector3 (14.893f, transform.position.y, transform.position.z);
 					} else {
-						((Component)this).transform.position = new Vector3 (-14.873f, ((Component)this).transform.position.y, ((Component)this).transform.position.z);
+						transform.position = new Vector3 (-14.873f, transform.position.y, transform.position.z);
 					}
-					((Component)Camera.main).BroadcastMessage ("ReceiverFunctionHeroDidHitTeleportationCollider", "Hero did hit a teleportation collider !");
+					Camera.main.BroadcastMessage ("ReceiverFunctionHeroDidHitTeleportationCollider", "Hero did hit a teleportation collider !");
 				}
 			}
-		} else if (((Component)((Component)this.transform).GetComponent<Collider2D>()).gameObject.layer == LayerMask.NameToLayer("Tonneau")) {
+		} else if (GetComponent<Collider2D>().gameObject.layer == LayerMask.NameToLayer("Tonneau")) {
 			// Bumpers reverse a barrel. The tag records its rolling direction, and velocity is
 			// cleared before the 1600 push so the old motion does not cancel it.
-			if (((Component)hit).gameObject.tag == "Bumper_To_The_Right") {
-				((Component)((Component)this.transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Droite";
-				((Component)this.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-				((Component)this.transform).GetComponent<Rigidbody2D>().AddForce(new Vector3 (1600, 0, 0));
-			} else if (((Component)hit).gameObject.tag == "Bumper_To_The_Left") {
-				((Component)((Component)this.transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Gauche";
-				((Component)this.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-				((Component)this.transform).GetComponent<Rigidbody2D>().AddForce(new Vector3 (-1600, 0, 0));
-			} else if (((Component)hit).gameObject.tag == "Teleportation") {
+			if (hit.gameObject.tag == "Bumper_To_The_Right") {
+				GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Droite";
+				GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+				GetComponent<Rigidbody2D>().AddForce(new Vector3 (1600, 0, 0));
+			} else if (hit.gameObject.tag == "Bumper_To_The_Left") {
+				GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Gauche";
+				GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+				GetComponent<Rigidbody2D>().AddForce(new Vector3 (-1600, 0, 0));
+			} else if (hit.gameObject.tag == "Teleportation") {
 				// A barrel reaching a teleporter is removed after 0.2 s instead of being wrapped
 				// like the hero.
-				Destroy (((Component)((Component)this.transform).GetComponent<Collider2D>()).gameObject, 0.2f);
-			} else if (((Component)hit).gameObject.layer == LayerMask.NameToLayer("Collider_Bas_Echelle")) {
+				Destroy (GetComponent<Collider2D>().gameObject, 0.2f);
+			} else if (hit.gameObject.layer == LayerMask.NameToLayer("Collider_Bas_Echelle")) {
 				// Only a barrel still tagged as descending is turned at the ladder bottom. It
 				// leaves rolling the opposite way, and the plain rolling tag it gets ends
 				// MoveObjectDescenteTonneau.
-				if (((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite_Descendant") {
-					((Component)((Component)this.transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Gauche";
-					((Component)this.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-					((Component)this.transform).GetComponent<Rigidbody2D>().AddForce(new Vector3 (-1600, 0, 0));
-				} else if (((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche_Descendant") {
-					((Component)((Component)this.transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Droite";
-					((Component)this.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-					((Component)this.transform).GetComponent<Rigidbody2D>().AddForce(new Vector3 (1600, 0, 0));
+				if (GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite_Descendant") {
+					GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Gauche";
+					GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+					GetComponent<Rigidbody2D>().AddForce(new Vector3 (-1600, 0, 0));
+				} else if (GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche_Descendant") {
+					GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Droite";
+					GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+					GetComponent<Rigidbody2D>().AddForce(new Vector3 (1600, 0, 0));
 				}
 			}
-		} else if (((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Centre_Tonneau" && ((Component)hit).gameObject.layer == LayerMask.NameToLayer("Collider_Haut_Echelle")) {
+		} else if (GetComponent<Collider2D>().tag == "Centre_Tonneau" && hit.gameObject.layer == LayerMask.NameToLayer("Collider_Haut_Echelle")) {
 			// Runs on the barrel's centre child. Tags and motion are applied to the parent barrel.
-			GameObject gobj;
-			gobj = null;
+			GameObject tonneauDescendant = null;
 			// The tag gains "_Descendant", which stops this branch from retriggering for a barrel
 			// already descending.
-			if (((Component)this.transform.parent).gameObject.tag == "Tonneau_Roulant_Vers_Droite") {
-				((Component)this.transform.parent).gameObject.tag = "Tonneau_Roulant_Vers_Droite_Descendant";
-				gobj = (GameObject)Instantiate (PF_Tonneau_Descendant, new Vector3 (((Component)((Component)this.transform.parent).gameObject.transform).position.x, ((Component)((Component)this.transform.parent).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
+			if (transform.parent.gameObject.tag == "Tonneau_Roulant_Vers_Droite") {
+				transform.parent.gameObject.tag = "Tonneau_Roulant_Vers_Droite_Descendant";
+				tonneauDescendant = (GameObject)Instantiate (PF_Tonneau_Descendant, new Vector3 (transform.parent.position.x, transform.parent.position.y, -4), Quaternion.Euler (0, 0, 0));
 				// The descending sprite is parented to this centre object.
 				// MoveObjectDescenteTonneau searches the parent's hierarchy, which includes it,
 				// and destroys it when the descent ends.
-				gobj.transform.parent = ((Component)this).transform;
-			} else if (((Component)this.transform.parent).gameObject.tag == "Tonneau_Roulant_Vers_Gauche") {
-				((Component)this.transform.parent).gameObject.tag = "Tonneau_Roulant_Vers_Gauche_Descendant";
-				gobj = (GameObject)Instantiate (PF_Tonneau_Descendant, new Vector3 (((Component)((Component)this.transform.parent).gameObject.transform).position.x, ((Component)((Component)this.transform.parent).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-				gobj.transform.parent = ((Component)this).transform;
+				tonneauDescendant.transform.parent = transform;
+			} else if (transform.parent.gameObject.tag == "Tonneau_Roulant_Vers_Gauche") {
+				transform.parent.gameObject.tag = "Tonneau_Roulant_Vers_Gauche_Descendant";
+				tonneauDescendant = (GameObject)Instantiate (PF_Tonneau_Descendant, new Vector3 (transform.parent.position.x, transform.parent.position.y, -4), Quaternion.Euler (0, 0, 0));
+				tonneauDescendant.transform.parent = transform;
 			} else {
 				return;
 			}
-			((Component)((Component)this.transform.parent).gameObject.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+			transform.parent.GetComponent<Rigidbody2D>().velocity = Vector3.zero;
 			// The coroutine runs on this component but moves the parent. With wayPoints6 it steps
 			// down 3.2 units per segment (-0.08 × 40) until the parent's tag changes back to plain
 			// rolling.
-			StartCoroutine (MoveObjectDescenteTonneau(((Transform)((Component)this.transform.parent).gameObject.transform), ((Component)((Component)this.transform.parent).gameObject.transform).position, ((Component)((Component)this.transform.parent).gameObject.transform).position, 1, wayPoints6));
+			StartCoroutine (MoveObjectDescenteTonneau(transform.parent, transform.parent.position, transform.parent.position, 1, wayPoints6));
 		}
 	}
 
@@ -439,70 +438,70 @@ public class CollisionDetection : MonoBehaviour {
 		Vector3 direction;
 
 		// COLLISION TONNEAU DESCENDANT DES HAUTS DE CARRES
-		if (((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche_Tombant" || ((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite_Tombant") {
+		if (GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche_Tombant" || GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite_Tombant") {
 			// A falling barrel changes to rolling only on ground that lies below its own centre.
 			// Side contacts with ground are ignored.
 			if (hit.gameObject.layer == LayerMask.NameToLayer("Ground")) {
-				if (hit.transform.position.y < ((Component)this).transform.position.y) {
+				if (hit.transform.position.y < transform.position.y) {
 					// Falling right becomes rolling right with a 1300 push, otherwise the mirror.
 					// No velocity is cleared here, unlike the bumper reversal.
-					if (((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite_Tombant") {
-						((Component)((Component)this.transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Droite";
-						((Component)this.transform).GetComponent<Rigidbody2D>().AddForce(new Vector3 (1300, 0, 0));
+					if (GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite_Tombant") {
+						GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Droite";
+						GetComponent<Rigidbody2D>().AddForce(new Vector3 (1300, 0, 0));
 					} else {
-						((Component)((Component)this.transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Gauche";
-						((Component)this.transform).GetComponent<Rigidbody2D>().AddForce(new Vector3 (-1300, 0, 0));
+						GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Gauche";
+						GetComponent<Rigidbody2D>().AddForce(new Vector3 (-1300, 0, 0));
 					}
 				}
 			}
 		}
 
-		if (((Component)((Component)this.transform).GetComponent<Collider2D>()).tag == "Hero") {
+		if (GetComponent<Collider2D>().tag == "Hero") {
 			// Barrels are recognised by layer, not tag, so every rolling, descending or falling
 			// tag variant kills or is smashed alike.
 			if (hit.gameObject.layer == LayerMask.NameToLayer("Tonneau")) {
 				if (GlobalGameData.playerHasTheStarPower != true) {
-					((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDiying);
-					((Component)Camera.main).BroadcastMessage ("ReceiverFunction", "Hero died !");
+					GetComponent<AudioSource>().PlayOneShot(soundDiying);
+					Camera.main.BroadcastMessage ("ReceiverFunction", "Hero died !");
 				} else {
-					GameObject tonneauCasse1 = null;
-					((Component)this).GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
+					GameObject tonneauCasse = null;
+					GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
 					// The smashed barrel uses the same four-piece burst as spikes, with the
 					// barrel-break sprite.
 					Destroy(hit.gameObject);
-					tonneauCasse1 = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-					((SpriteRenderer) tonneauCasse1.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-					tonneauCasse1.tag = "Cassage_Pic_Vers_Gauche";
-					((Component)tonneauCasse1.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (-19.2f, 102, 0);
-					Destroy (tonneauCasse1, 0.33f);
-					tonneauCasse1 = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-					((SpriteRenderer) tonneauCasse1.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-					tonneauCasse1.tag = "Cassage_Pic_Vers_Droite";
-					((Component)tonneauCasse1.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (19.2f, 102, 0);
-					Destroy (tonneauCasse1, 0.33f);
-					tonneauCasse1 = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-					((SpriteRenderer) tonneauCasse1.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-					tonneauCasse1.tag = "Cassage_Pic_Vers_Gauche";
-					((Component)tonneauCasse1.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (-22.4f, 85, 0);
-					Destroy (tonneauCasse1, 0.33f);
-					tonneauCasse1 = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (((Component)((Component)this.transform).gameObject.transform).position.x, ((Component)((Component)this.transform).gameObject.transform).position.y, (float) -4), Quaternion.Euler ((float) 0, (float) 0, (float) 0));
-					((SpriteRenderer) tonneauCasse1.GetComponent (typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-					tonneauCasse1.tag = "Cassage_Pic_Vers_Droite";
-					((Component)tonneauCasse1.transform).GetComponent<Rigidbody2D>().velocity = new Vector3 (22.4f, 85, 0);
-					Destroy (tonneauCasse1, 0.33f);
+					tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+					tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+					tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+					tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (-19.2f, 102, 0);
+					Destroy (tonneauCasse, 0.33f);
+					tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+					tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+					tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+					tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (19.2f, 102, 0);
+					Destroy (tonneauCasse, 0.33f);
+					tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+					tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+					tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+					tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (-22.4f, 85, 0);
+					Destroy (tonneauCasse, 0.33f);
+					tonneauCasse = (GameObject)Instantiate (PF_Cassage_Pic, new Vector3 (transform.position.x, transform.position.y, -4), Quaternion.Euler (0, 0, 0));
+					tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+					tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+					tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3 (22.4f, 85, 0);
+					Destroy (tonneauCasse, 0.33f);
 				}
 			} else if (hit.gameObject.tag == "Wall") {
 				// Only the sign of direction.x is used. The hero turns away from the wall's
 				// centre: wall to his left (x < 0) gives 2, to his right gives 1.
-				difference = hit.transform.position - ((Component)this).transform.position;
+				difference = hit.transform.position - transform.position;
 				length = difference.magnitude;
 				// If both centres coincide, length is 0 and the components become NaN. Both
 				// comparisons are then false, and the direction stays unchanged.
 				direction = difference / length;
 				if (direction.x < 0) {
-                    GlobalGameData.playerDirection = (int) 2;
+                    GlobalGameData.playerDirection = 2;
 				} else if (direction.x > 0) {
-                    GlobalGameData.playerDirection = (int) 1;
+                    GlobalGameData.playerDirection = 1;
 				}
 			}
 		}
@@ -517,21 +516,21 @@ public class CollisionDetection : MonoBehaviour {
 		startPos = thisTransform.position;
 		Vector3 offset3 = (Vector3) wayP[targetwaypoint];
 		endPos = new Vector3(startPos.x + (offset3.x * 40), startPos.y + (offset3.y * 40), startPos.z);
-		((Renderer) ((SpriteRenderer) ((Component)thisTransform).GetComponent(typeof(SpriteRenderer)))).enabled = false;
+		thisTransform.GetComponent<SpriteRenderer>().enabled = false;
 		// There is no end-of-path check here. The loop ends only when the tag turns back into
 		// plain rolling, which the ladder-bottom trigger sets.
 		while (true) {
-		var childObject = FindChildWithTag ("Tonneau_Descendant", ((Component)thisTransform).gameObject);
-			if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche") {
+		var childObject = FindChildWithTag ("Tonneau_Descendant", thisTransform.gameObject);
+			if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche") {
 				yield return new WaitForSeconds(0.2f);
-				((Renderer) ((SpriteRenderer) ((Component)thisTransform).GetComponent(typeof(SpriteRenderer)))).enabled = true;
+				thisTransform.GetComponent<SpriteRenderer>().enabled = true;
 				Destroy (childObject);
 				break;
 			}
-			if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite") {
-				childObject = FindChildWithTag ("Tonneau_Descendant", ((Component)thisTransform).gameObject);
+			if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite") {
+				childObject = FindChildWithTag ("Tonneau_Descendant", thisTransform.gameObject);
 				yield return new WaitForSeconds(0.2f);
-				((Renderer) ((SpriteRenderer) ((Component)thisTransform).GetComponent(typeof(SpriteRenderer)))).enabled = true;
+				thisTransform.GetComponent<SpriteRenderer>().enabled = true;
 				Destroy (childObject);
 				break;
 			}
@@ -546,18 +545,18 @@ public class CollisionDetection : MonoBehaviour {
 				thisTransform.position = Vector3.Lerp(startPos, endPos, i);
 				// The tilt follows the tag. A descending-left barrel is set to -25 degrees, a
 				// descending-right one to -7.
-				if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche_Descendant") {
-					((Component)thisTransform).transform.rotation = Quaternion.Euler ((float) 0, (float) 0, (float) -25);
-				} else if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite_Descendant") {
-					((Component)thisTransform).transform.rotation = Quaternion.Euler ((float) 0, (float) 0, (float) -7);
+				if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche_Descendant") {
+					thisTransform.rotation = Quaternion.Euler (0, 0, -25);
+				} else if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite_Descendant") {
+					thisTransform.rotation = Quaternion.Euler (0, 0, -7);
 				}
 
 				// If the tag flips to rolling during a segment, these settings replace the
 				// descending ones for the rest of that segment.
-				if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche") {
-					((Component)thisTransform).transform.rotation = Quaternion.Euler ((float) 0, (float) 0, (float) -7);
-				} else if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite") {
-					((Component)thisTransform).transform.rotation = Quaternion.Euler ((float) 0, (float) 0, (float) -25);
+				if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche") {
+					thisTransform.rotation = Quaternion.Euler (0, 0, -7);
+				} else if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite") {
+					thisTransform.rotation = Quaternion.Euler (0, 0, -25);
 				}
 				yield return null;
 			}
@@ -574,7 +573,7 @@ public class CollisionDetection : MonoBehaviour {
 		}
 	}
 	public GameObject FindChildWithTag ( string tagToFind  ){
-		return FindChildWithTag (tagToFind, ((Component)this).gameObject);
+		return FindChildWithTag (tagToFind, gameObject);
 	}
 	/// <summary>
 	/// GetComponentsInChildren includes startingObject itself and returns the first match in its
@@ -584,8 +583,8 @@ public class CollisionDetection : MonoBehaviour {
 		var children = startingObject.GetComponentsInChildren (typeof(Transform));
 		for (int i = 0, count = children.Length; i < count; i++) {
 			var child = children[i] as Transform;
-			if (((Component)child).gameObject.tag == tagToFind) {
-				return ((Component)child).gameObject;
+			if (child.gameObject.tag == tagToFind) {
+				return child.gameObject;
 			}
 		}
 		return null;
@@ -625,7 +624,7 @@ public class CollisionDetection : MonoBehaviour {
 			while (i < 1.0f) {
 				// The animated object may be destroyed mid-shake, and this check ends the
 				// coroutine instead of touching a dead transform.
-				if ((UnityEngine.Object) thisTransform  ==  null) {
+				if (thisTransform == null) {
 					break;
 				}
 				// As in the descent mover, index 0 is skipped because the loop exits immediately.
@@ -636,7 +635,7 @@ public class CollisionDetection : MonoBehaviour {
 				thisTransform.position = Vector3.Lerp(startPos, endPos, i);
 				yield return null;
 			}
-			if ((UnityEngine.Object) thisTransform  ==  null) {
+			if (thisTransform == null) {
 				break;
 			}
 			targetwaypoint++;

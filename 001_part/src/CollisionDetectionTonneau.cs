@@ -100,19 +100,19 @@ public class CollisionDetectionTonneau : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter2D(Collider2D hit)
 	{
-		GameObject gameObject2 = null;
-		int index;
+		GameObject tonneauCasse = null;
+		int coinSound;
 		float y;
 		if (transform.GetComponent<Collider2D>().tag == "Hero")
 		{
 			if (hit.gameObject.tag == "Next_Level")
 			{
-				UnityEngine.Object.Destroy(hit.gameObject);
+				Destroy(hit.gameObject);
 				GlobalGameData.triggerSpawnNextLevel = 1;
 			}
 			else if (hit.gameObject.tag == "Next_Level_Reached")
 			{
-				UnityEngine.Object.Destroy(hit.gameObject);
+				Destroy(hit.gameObject);
 				GlobalGameData.triggerNextLevelReached = 1;
 			}
 			else
@@ -127,26 +127,26 @@ public class CollisionDetectionTonneau : MonoBehaviour
 					else
 					{
 						GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
-						UnityEngine.Object.Destroy(hit.gameObject);
+						Destroy(hit.gameObject);
 						// With the star power, the hazard is replaced by four short-lived shards
 						// fanning out left and right at two launch angles. Each shard is destroyed
 						// after 0.33 s. z = -4 draws them in front of the scene.
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						gameObject2.tag = "Cassage_Pic_Vers_Gauche";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(-19.2f, 102f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						gameObject2.tag = "Cassage_Pic_Vers_Droite";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(19.2f, 102f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						gameObject2.tag = "Cassage_Pic_Vers_Gauche";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(-22.4f, 85f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						gameObject2.tag = "Cassage_Pic_Vers_Droite";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(22.4f, 85f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(-19.2f, 102f, 0f);
+						Destroy(tonneauCasse, 0.33f);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(19.2f, 102f, 0f);
+						Destroy(tonneauCasse, 0.33f);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(-22.4f, 85f, 0f);
+						Destroy(tonneauCasse, 0.33f);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(22.4f, 85f, 0f);
+						Destroy(tonneauCasse, 0.33f);
 					}
 				}
 				else if (hit.gameObject.tag == "Croco_Police")
@@ -167,27 +167,27 @@ public class CollisionDetectionTonneau : MonoBehaviour
 					else
 					{
 						GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
-						UnityEngine.Object.Destroy(hit.gameObject);
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						((SpriteRenderer)gameObject2.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageScie;
-						gameObject2.tag = "Cassage_Pic_Vers_Gauche";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(-19.2f, 102f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						((SpriteRenderer)gameObject2.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageScie;
-						gameObject2.tag = "Cassage_Pic_Vers_Droite";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(19.2f, 102f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						((SpriteRenderer)gameObject2.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageScie;
-						gameObject2.tag = "Cassage_Pic_Vers_Gauche";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(-22.4f, 85f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
-						gameObject2 = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-						((SpriteRenderer)gameObject2.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageScie;
-						gameObject2.tag = "Cassage_Pic_Vers_Droite";
-						gameObject2.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(22.4f, 85f, 0f);
-						UnityEngine.Object.Destroy(gameObject2, 0.33f);
+						Destroy(hit.gameObject);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
+						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(-19.2f, 102f, 0f);
+						Destroy(tonneauCasse, 0.33f);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
+						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(19.2f, 102f, 0f);
+						Destroy(tonneauCasse, 0.33f);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
+						tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(-22.4f, 85f, 0f);
+						Destroy(tonneauCasse, 0.33f);
+						tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+						tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageScie;
+						tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+						tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(22.4f, 85f, 0f);
+						Destroy(tonneauCasse, 0.33f);
 					}
 				}
 				else if (hit.gameObject.tag == "Eclair_On")
@@ -209,7 +209,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 				else if (hit.gameObject.tag == "Star_Moving_To_The_Left" || hit.gameObject.tag == "Star_Moving_To_The_Right")
 				{
 					GetComponent<AudioSource>().PlayOneShot(soundCatchStar);
-					UnityEngine.Object.Destroy(hit.gameObject);
+					Destroy(hit.gameObject);
 					Camera.main.BroadcastMessage("ReceiverFunctionHeroDidCatchAStar", "Hero did catch a star !");
 				}
 				else if (hit.gameObject.tag == "Piece")
@@ -220,8 +220,8 @@ public class CollisionDetectionTonneau : MonoBehaviour
 					PlayerPrefs.SetInt("nb_coins", GlobalGameData.scoreNbCoins);
 					// Range(0, 3) with int arguments excludes the upper bound, so it returns 0, 1
 					// or 2 and exactly one coin sound plays.
-					index = UnityEngine.Random.Range(0, 3);
-					switch (index)
+					coinSound = UnityEngine.Random.Range(0, 3);
+					switch (coinSound)
 					{
 					case 0:
 						GetComponent<AudioSource>().PlayOneShot(soundCoin1);
@@ -233,7 +233,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 						GetComponent<AudioSource>().PlayOneShot(soundCoin3);
 						break;
 					}
-					UnityEngine.Object.Destroy(hit.gameObject);
+					Destroy(hit.gameObject);
 				}
 				else if (hit.gameObject.tag == "Bumper_To_The_Top")
 				{
@@ -277,14 +277,14 @@ public class CollisionDetectionTonneau : MonoBehaviour
 						transform.GetComponent<Rigidbody2D>().velocity = new Vector3(transform.GetComponent<Rigidbody2D>().velocity.x, 0f, 0f);
 						transform.GetComponent<Rigidbody2D>().velocity = transform.GetComponent<Rigidbody2D>().velocity + (Vector2)new Vector3(0f, GlobalGameData.jumpForce * 1.95f, 0f);
 						Physics2D.IgnoreLayerCollision(8, 9, true);
-						for (int j = 0; j < GameObject.FindGameObjectsWithTag("Bumper_X_2").Length; j++)
+						for (int i = 0; i < GameObject.FindGameObjectsWithTag("Bumper_X_2").Length; i++)
 						{
 							// The trigger for Bumper_X_2 sits 0.24 units above its visual, so the
 							// match uses that offset.
-							y = GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position.y + 0.24f;
-							if (hit.transform.position.x == GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position.x && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
+							y = GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position.y + 0.24f;
+							if (hit.transform.position.x == GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position.x && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
-								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[j].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
+								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
 								break;
 							}
 						}
@@ -299,39 +299,39 @@ public class CollisionDetectionTonneau : MonoBehaviour
 						transform.GetComponent<Rigidbody2D>().velocity = new Vector3(transform.GetComponent<Rigidbody2D>().velocity.x, 0f, 0f);
 						transform.GetComponent<Rigidbody2D>().velocity = transform.GetComponent<Rigidbody2D>().velocity + (Vector2)new Vector3(0f, GlobalGameData.jumpForce * 1.95f, 0f);
 						Physics2D.IgnoreLayerCollision(8, 9, true);
-						int num = 0;
-						for (int k = 0; k < GameObject.FindGameObjectsWithTag("Bumper_X_2").Length; k++)
+						int nbAnimatedBumpers = 0;
+						for (int i = 0; i < GameObject.FindGameObjectsWithTag("Bumper_X_2").Length; i++)
 						{
 							// A _3 trigger may sit at +3.31, -0.05 or -3.4 units in x from a
 							// Bumper_X_2 visual, always 0.24 above it. At most three matches start
 							// a wobble, after which the loop stops.
-							float x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.x + 3.31f;
-							y = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.y + 0.24f;
+							float x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position.x + 3.31f;
+							y = GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position.y + 0.24f;
 							if (Mathf.Abs(hit.transform.position.x - x) < 0.01f && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
-								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
-								num++;
-								if (num == 3)
+								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
+								nbAnimatedBumpers++;
+								if (nbAnimatedBumpers == 3)
 								{
 									break;
 								}
 							}
-							x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.x - 0.05f;
+							x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position.x - 0.05f;
 							if (Mathf.Abs(hit.transform.position.x - x) < 0.01f && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
-								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
-								num++;
-								if (num == 3)
+								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
+								nbAnimatedBumpers++;
+								if (nbAnimatedBumpers == 3)
 								{
 									break;
 								}
 							}
-							x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position.x - 3.4f;
+							x = GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position.x - 3.4f;
 							if (Mathf.Abs(hit.transform.position.x - x) < 0.01f && Mathf.Abs(hit.transform.position.y - y) < 0.01f)
 							{
-								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[k].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
-								num++;
-								if (num == 3)
+								StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, GameObject.FindGameObjectsWithTag("Bumper_X_2")[i].transform.position, 18f, wayPointsPinkBumpersToTheTop2));
+								nbAnimatedBumpers++;
+								if (nbAnimatedBumpers == 3)
 								{
 									break;
 								}
@@ -350,9 +350,9 @@ public class CollisionDetectionTonneau : MonoBehaviour
 					transform.GetComponent<Rigidbody2D>().velocity = new Vector3(GlobalGameData.jumpForce * 0.16f, GlobalGameData.jumpForce * 1.7f, 0f);
 					Physics2D.IgnoreLayerCollision(8, 9, true);
 					// Every bumper with this tag wobbles, not only the one that was hit.
-					for (int l = 0; l < GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left").Length; l++)
+					for (int i = 0; i < GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left").Length; i++)
 					{
-						StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left")[l].transform, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left")[l].transform.position, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left")[l].transform.position, 18f, wayPointsBumpers45ToTheRight));
+						StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left")[i].transform, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left")[i].transform.position, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Left")[i].transform.position, 18f, wayPointsBumpers45ToTheRight));
 					}
 				}
 				else if (hit.gameObject.tag == "Bumper_45_From_The_Right")
@@ -363,9 +363,9 @@ public class CollisionDetectionTonneau : MonoBehaviour
 					transform.GetComponent<Rigidbody2D>().velocity = new Vector3(0f, 0f, 0f);
 					transform.GetComponent<Rigidbody2D>().velocity = new Vector3(-GlobalGameData.jumpForce * 0.16f, GlobalGameData.jumpForce * 1.7f, 0f);
 					Physics2D.IgnoreLayerCollision(8, 9, true);
-					for (int m = 0; m < GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right").Length; m++)
+					for (int i = 0; i < GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right").Length; i++)
 					{
-						StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right")[m].transform, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right")[m].transform.position, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right")[m].transform.position, 16f, wayPointsBumpers45ToTheLeft));
+						StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right")[i].transform, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right")[i].transform.position, GameObject.FindGameObjectsWithTag("Bumper_45_From_The_Right")[i].transform.position, 16f, wayPointsBumpers45ToTheLeft));
 					}
 				}
 				else if (hit.gameObject.tag == "Bumper_To_The_Right")
@@ -377,11 +377,11 @@ public class CollisionDetectionTonneau : MonoBehaviour
 						GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
 					}
 					Camera.main.BroadcastMessage("ReceiverFunctionHeroDidHitVerticalBumper", "Hero did hit a vertical bumper !");
-					for (int n = 0; n < GameObject.FindGameObjectsWithTag("Pink_Bumper").Length; n++)
+					for (int i = 0; i < GameObject.FindGameObjectsWithTag("Pink_Bumper").Length; i++)
 					{
-						if (GameObject.FindGameObjectsWithTag("Pink_Bumper")[n].transform.position.x == hit.transform.position.x && GameObject.FindGameObjectsWithTag("Pink_Bumper")[n].transform.position.y == hit.transform.position.y)
+						if (GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position.x == hit.transform.position.x && GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position.y == hit.transform.position.y)
 						{
-							StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Pink_Bumper")[n].transform, GameObject.FindGameObjectsWithTag("Pink_Bumper")[n].transform.position, GameObject.FindGameObjectsWithTag("Pink_Bumper")[n].transform.position, 18f, wayPointsPinkBumpersToTheRight));
+							StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform, GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position, GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position, 18f, wayPointsPinkBumpersToTheRight));
 							break;
 						}
 					}
@@ -395,11 +395,11 @@ public class CollisionDetectionTonneau : MonoBehaviour
 						GetComponent<AudioSource>().PlayOneShot(soundBumpersSimples);
 					}
 					Camera.main.BroadcastMessage("ReceiverFunctionHeroDidHitVerticalBumper", "Hero did hit a vertical bumper !");
-					for (int num2 = 0; num2 < GameObject.FindGameObjectsWithTag("Pink_Bumper").Length; num2++)
+					for (int i = 0; i < GameObject.FindGameObjectsWithTag("Pink_Bumper").Length; i++)
 					{
-						if (GameObject.FindGameObjectsWithTag("Pink_Bumper")[num2].transform.position.x == hit.transform.position.x && GameObject.FindGameObjectsWithTag("Pink_Bumper")[num2].transform.position.y == hit.transform.position.y)
+						if (GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position.x == hit.transform.position.x && GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position.y == hit.transform.position.y)
 						{
-							StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Pink_Bumper")[num2].transform, GameObject.FindGameObjectsWithTag("Pink_Bumper")[num2].transform.position, GameObject.FindGameObjectsWithTag("Pink_Bumper")[num2].transform.position, 18f, wayPointsPinkBumpersToTheLeft));
+							StartCoroutine(MoveObject3(GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform, GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position, GameObject.FindGameObjectsWithTag("Pink_Bumper")[i].transform.position, 18f, wayPointsPinkBumpersToTheLeft));
 							break;
 						}
 					}
@@ -411,68 +411,65 @@ public class CollisionDetectionTonneau : MonoBehaviour
 					// 14.893. Only x changes.
 					if (!(transform.position.x <= 0f))
 					{
-						float num3 = -14.873f;
 						Vector3 position = transform.position;
-						position.x = num3;
+						position.x = -14.873f;
 						transform.position = position;
 					}
 					else
 					{
-						float num4 = 14.893f;
 						Vector3 position2 = transform.position;
-						position2.x = num4;
+						position2.x = 14.893f;
 						transform.position = position2;
 					}
 					Camera.main.BroadcastMessage("ReceiverFunctionHeroDidHitTeleportationCollider", "Hero did hit a teleportation collider !");
 				}
 			}
 		}
-		else if (((Component)transform.GetComponent<Collider2D>()).gameObject.layer == LayerMask.NameToLayer("Tonneau"))
+		else if (transform.GetComponent<Collider2D>().gameObject.layer == LayerMask.NameToLayer("Tonneau"))
 		{
 			// A barrel that meets a side bumper is retagged for its new direction. Its velocity is
 			// cleared before a fixed sideways force is applied, so the bounce does not depend on
 			// its incoming speed.
-			if (((Component)hit).gameObject.tag == "Bumper_To_The_Right")
+			if (hit.gameObject.tag == "Bumper_To_The_Right")
 			{
-				((Component)((Component)transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Droite";
-				((Component)transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-				((Component)transform).GetComponent<Rigidbody2D>().AddForce(new Vector3(1600f, 0f, 0f));
+				transform.GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Droite";
+				transform.GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+				transform.GetComponent<Rigidbody2D>().AddForce(new Vector3(1600f, 0f, 0f));
 			}
-			else if (((Component)hit).gameObject.tag == "Bumper_To_The_Left")
+			else if (hit.gameObject.tag == "Bumper_To_The_Left")
 			{
-				((Component)((Component)transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Gauche";
-				((Component)transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-				((Component)transform).GetComponent<Rigidbody2D>().AddForce(new Vector3(-1600f, 0f, 0f));
+				transform.GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Gauche";
+				transform.GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+				transform.GetComponent<Rigidbody2D>().AddForce(new Vector3(-1600f, 0f, 0f));
 			}
-			else if (((Component)hit).gameObject.tag == "Teleportation")
+			else if (hit.gameObject.tag == "Teleportation")
 			{
 				// A barrel that reaches a screen edge is removed 0.2 s later instead of wrapping
 				// around.
-				GameObject gameObject4 = ((Component)((Component)transform).GetComponent<Collider2D>()).gameObject;
-				UnityEngine.Object.Destroy(gameObject4, 0.2f);
+				Destroy(transform.GetComponent<Collider2D>().gameObject, 0.2f);
 			}
 			else
 			{
 				// Ground contact is ignored here. Landing is handled in OnCollisionEnter2D.
-				if (((Component)hit).gameObject.layer == LayerMask.NameToLayer("Ground"))
+				if (hit.gameObject.layer == LayerMask.NameToLayer("Ground"))
 				{
 					return;
 				}
 				// At the bottom of a ladder, a descending barrel rolls off in the opposite
 				// direction. Its new tag also ends the descent coroutine.
-				if (((Component)hit).gameObject.layer == LayerMask.NameToLayer("Collider_Bas_Echelle"))
+				if (hit.gameObject.layer == LayerMask.NameToLayer("Collider_Bas_Echelle"))
 				{
-					if (((Component)((Component)transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite_Descendant")
+					if (transform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite_Descendant")
 					{
-						((Component)((Component)transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Gauche";
-						((Component)transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-						((Component)transform).GetComponent<Rigidbody2D>().AddForce(new Vector3(-1600f, 0f, 0f));
+						transform.GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Gauche";
+						transform.GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+						transform.GetComponent<Rigidbody2D>().AddForce(new Vector3(-1600f, 0f, 0f));
 					}
-					else if (((Component)((Component)transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche_Descendant")
+					else if (transform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche_Descendant")
 					{
-						((Component)((Component)transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Droite";
-						((Component)transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-						((Component)transform).GetComponent<Rigidbody2D>().AddForce(new Vector3(1600f, 0f, 0f));
+						transform.GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Droite";
+						transform.GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+						transform.GetComponent<Rigidbody2D>().AddForce(new Vector3(1600f, 0f, 0f));
 					}
 				}
 			}
@@ -481,62 +478,62 @@ public class CollisionDetectionTonneau : MonoBehaviour
 		{
 			// Only a barrel's centre child meeting a ladder top starts the descent. Tags are
 			// changed on the parent, which is the body that moves.
-			if (!(((Component)((Component)transform).GetComponent<Collider2D>()).tag == "Centre_Tonneau") || !(((Component)hit).gameObject.layer == LayerMask.NameToLayer("Collider_Haut_Echelle")))
+			if (!(transform.GetComponent<Collider2D>().tag == "Centre_Tonneau") || !(hit.gameObject.layer == LayerMask.NameToLayer("Collider_Haut_Echelle")))
 			{
 				return;
 			}
-			GameObject gameObject5 = null;
-			if (((Component)((Component)transform.parent).gameObject).tag == "Tonneau_Roulant_Vers_Droite")
+			GameObject tonneauDescendant = null;
+			if (transform.parent.gameObject.tag == "Tonneau_Roulant_Vers_Droite")
 			{
-				((Component)((Component)transform.parent).gameObject).tag = "Tonneau_Roulant_Vers_Droite_Descendant";
-				gameObject5 = (GameObject)UnityEngine.Object.Instantiate(PF_Tonneau_Descendant, new Vector3(((Component)((Component)transform.parent).gameObject).transform.position.x, ((Component)((Component)transform.parent).gameObject).transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+				transform.parent.gameObject.tag = "Tonneau_Roulant_Vers_Droite_Descendant";
+				tonneauDescendant = (GameObject)Instantiate(PF_Tonneau_Descendant, new Vector3(transform.parent.position.x, transform.parent.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
 				// The descending sprite is parented under this centre collider, not the barrel
 				// root, but it is still found by FindChildWithTag on the parent.
-				gameObject5.transform.parent = transform;
-				gameObject5.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
+				tonneauDescendant.transform.parent = transform;
+				tonneauDescendant.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
 			}
-			else if (((Component)((Component)transform.parent).gameObject).tag == "Tonneau_Roulant_Vers_Gauche")
+			else if (transform.parent.gameObject.tag == "Tonneau_Roulant_Vers_Gauche")
 			{
-				((Component)((Component)transform.parent).gameObject).tag = "Tonneau_Roulant_Vers_Gauche_Descendant";
-				gameObject5 = (GameObject)UnityEngine.Object.Instantiate(PF_Tonneau_Descendant, new Vector3(((Component)((Component)transform.parent).gameObject).transform.position.x, ((Component)((Component)transform.parent).gameObject).transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-				gameObject5.transform.parent = transform;
+				transform.parent.gameObject.tag = "Tonneau_Roulant_Vers_Gauche_Descendant";
+				tonneauDescendant = (GameObject)Instantiate(PF_Tonneau_Descendant, new Vector3(transform.parent.position.x, transform.parent.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+				tonneauDescendant.transform.parent = transform;
 			}
 			else
 			{
 				return;
 			}
-			((Component)((Component)transform.parent).gameObject.transform).GetComponent<Rigidbody2D>().velocity = Vector3.zero;
-			StartCoroutine(MoveObjectDescenteTonneau(((Component)transform.parent).gameObject.transform, ((Component)transform.parent).gameObject.transform.position, ((Component)transform.parent).gameObject.transform.position, 1f, wayPoints6));
+			transform.parent.GetComponent<Rigidbody2D>().velocity = Vector3.zero;
+			StartCoroutine(MoveObjectDescenteTonneau(transform.parent, transform.parent.position, transform.parent.position, 1f, wayPoints6));
 		}
 	}
 
 	public virtual void OnCollisionEnter2D(Collision2D hit)
 	{
-		if (((Component)((Component)transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche_Tombant" || ((Component)((Component)transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite_Tombant")
+		if (transform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche_Tombant" || transform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite_Tombant")
 		{
 			// A falling barrel only lands on ground that is below its own position. It then takes
 			// the matching rolling tag and a sideways push of 1300.
 			if (hit.gameObject.layer == LayerMask.NameToLayer("Ground") && !(hit.transform.position.y >= transform.position.y))
 			{
-				if (((Component)((Component)transform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite_Tombant")
+				if (transform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite_Tombant")
 				{
-					((Component)((Component)transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Droite";
-					((Component)transform).GetComponent<Rigidbody2D>().AddForce(new Vector3(1300f, 0f, 0f));
+					transform.GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Droite";
+					transform.GetComponent<Rigidbody2D>().AddForce(new Vector3(1300f, 0f, 0f));
 				}
 				else
 				{
-					((Component)((Component)transform).GetComponent<Collider2D>()).tag = "Tonneau_Roulant_Vers_Gauche";
-					((Component)transform).GetComponent<Rigidbody2D>().AddForce(new Vector3(-1300f, 0f, 0f));
+					transform.GetComponent<Collider2D>().tag = "Tonneau_Roulant_Vers_Gauche";
+					transform.GetComponent<Rigidbody2D>().AddForce(new Vector3(-1300f, 0f, 0f));
 				}
 			}
 		}
 		else
 		{
-			if (!(((Component)((Component)transform).GetComponent<Collider2D>()).tag == "Hero"))
+			if (!(transform.GetComponent<Collider2D>().tag == "Hero"))
 			{
 				return;
 			}
-			GameObject gameObject;
+			GameObject tonneauCasse;
 			// A hero touched by a barrel dies unless the star power is active. With the star
 			// power, the barrel shatters like the other hazards.
 			if (hit.gameObject.layer == LayerMask.NameToLayer("Tonneau"))
@@ -547,29 +544,29 @@ public class CollisionDetectionTonneau : MonoBehaviour
 					Camera.main.BroadcastMessage("ReceiverFunction", "Hero died !");
 					return;
 				}
-				gameObject = null;
+				tonneauCasse = null;
 				GetComponent<AudioSource>().PlayOneShot(soundDestroyWhilePowerUp);
-				UnityEngine.Object.Destroy(hit.gameObject);
-				gameObject = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-				((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-				gameObject.tag = "Cassage_Pic_Vers_Gauche";
-				gameObject.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(-19.2f, 102f, 0f);
-				UnityEngine.Object.Destroy(gameObject, 0.33f);
-				gameObject = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-				((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-				gameObject.tag = "Cassage_Pic_Vers_Droite";
-				gameObject.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(19.2f, 102f, 0f);
-				UnityEngine.Object.Destroy(gameObject, 0.33f);
-				gameObject = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-				((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-				gameObject.tag = "Cassage_Pic_Vers_Gauche";
-				gameObject.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(-22.4f, 85f, 0f);
-				UnityEngine.Object.Destroy(gameObject, 0.33f);
-				gameObject = (GameObject)UnityEngine.Object.Instantiate(PF_Cassage_Pic, new Vector3(transform.gameObject.transform.position.x, transform.gameObject.transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
-				((SpriteRenderer)gameObject.GetComponent(typeof(SpriteRenderer))).sprite = spriteCassageTonneau;
-				gameObject.tag = "Cassage_Pic_Vers_Droite";
-				gameObject.transform.GetComponent<Rigidbody2D>().velocity = new Vector3(22.4f, 85f, 0f);
-				UnityEngine.Object.Destroy(gameObject, 0.33f);
+				Destroy(hit.gameObject);
+				tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+				tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+				tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+				tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(-19.2f, 102f, 0f);
+				Destroy(tonneauCasse, 0.33f);
+				tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+				tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+				tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+				tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(19.2f, 102f, 0f);
+				Destroy(tonneauCasse, 0.33f);
+				tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+				tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+				tonneauCasse.tag = "Cassage_Pic_Vers_Gauche";
+				tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(-22.4f, 85f, 0f);
+				Destroy(tonneauCasse, 0.33f);
+				tonneauCasse = (GameObject)Instantiate(PF_Cassage_Pic, new Vector3(transform.position.x, transform.position.y, -4f), Quaternion.Euler(0f, 0f, 0f));
+				tonneauCasse.GetComponent<SpriteRenderer>().sprite = spriteCassageTonneau;
+				tonneauCasse.tag = "Cassage_Pic_Vers_Droite";
+				tonneauCasse.GetComponent<Rigidbody2D>().velocity = new Vector3(22.4f, 85f, 0f);
+				Destroy(tonneauCasse, 0.33f);
 			}
 			else if (hit.gameObject.tag == "Wall")
 			{
@@ -603,24 +600,24 @@ public class CollisionDetectionTonneau : MonoBehaviour
 		startPos = thisTransform.position;
 		Vector3 offset3 = (Vector3)wayP[targetwaypoint];
 		endPos = new Vector3(startPos.x + offset3.x * 40f, startPos.y + offset3.y * 40f, startPos.z);
-		((Renderer)(SpriteRenderer)((Component)thisTransform).GetComponent(typeof(SpriteRenderer))).enabled = false;
+		thisTransform.GetComponent<SpriteRenderer>().enabled = false;
 		while (true)
 		{
 			// The child is created before this coroutine starts. If it has gone missing, this
 			// returns null and the next line throws.
-			GameObject childObject = FindChildWithTag("Tonneau_Descendant", ((Component)thisTransform).gameObject);
+			GameObject childObject = FindChildWithTag("Tonneau_Descendant", thisTransform.gameObject);
 			childObject.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
-			if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Gauche")
+			if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Gauche")
 			{
-				((Renderer)(SpriteRenderer)((Component)thisTransform).GetComponent(typeof(SpriteRenderer))).enabled = true;
-				UnityEngine.Object.Destroy(childObject);
+				thisTransform.GetComponent<SpriteRenderer>().enabled = true;
+				Destroy(childObject);
 				break;
 			}
-			if (((Component)((Component)thisTransform).GetComponent<Collider2D>()).tag == "Tonneau_Roulant_Vers_Droite")
+			if (thisTransform.GetComponent<Collider2D>().tag == "Tonneau_Roulant_Vers_Droite")
 			{
-				childObject = FindChildWithTag("Tonneau_Descendant", ((Component)thisTransform).gameObject);
-				((Renderer)(SpriteRenderer)((Component)thisTransform).GetComponent(typeof(SpriteRenderer))).enabled = true;
-				UnityEngine.Object.Destroy(childObject);
+				childObject = FindChildWithTag("Tonneau_Descendant", thisTransform.gameObject);
+				thisTransform.GetComponent<SpriteRenderer>().enabled = true;
+				Destroy(childObject);
 				break;
 			}
 			float i = 0f;
@@ -649,7 +646,7 @@ public class CollisionDetectionTonneau : MonoBehaviour
 
 	public virtual GameObject FindChildWithTag(string tagToFind)
 	{
-		return FindChildWithTag(tagToFind, ((Component)this).gameObject);
+		return FindChildWithTag(tagToFind, gameObject);
 	}
 
 	/// <summary>
@@ -657,14 +654,12 @@ public class CollisionDetectionTonneau : MonoBehaviour
 	/// </summary>
 	public virtual GameObject FindChildWithTag(string tagToFind, GameObject startingObject)
 	{
-		Component[] componentsInChildren = startingObject.GetComponentsInChildren(typeof(Transform));
-		Component[] array = componentsInChildren;
-		foreach (Component component in array)
+		foreach (Component component in startingObject.GetComponentsInChildren(typeof(Transform)))
 		{
-			Transform transform = component as Transform;
-			if (((Component)transform).gameObject.tag == tagToFind)
+			Transform child = component as Transform;
+			if (child.gameObject.tag == tagToFind)
 			{
-				return ((Component)transform).gameObject as GameObject;
+				return child.gameObject;
 			}
 		}
 		return null;

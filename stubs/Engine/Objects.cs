@@ -109,10 +109,6 @@ namespace UnityEngine
 		public Transform transform => go.transform;
 		public string tag { get => go.tag; set => go.tag = value; }
 		public override string name { get => go.name; set => go.name = value; }
-		/// <summary>The scripts read a Transform's position through a (Component) cast.</summary>
-		public Vector3 position => go.transform.position;
-		/// <summary>The scripts cast a GameObject to Component: it stands for the object's Transform.</summary>
-		public static explicit operator Component(GameObject g) => g?.transform;
 		public bool CompareTag(string t) => go.tag == t;
 		public T GetComponent<T>() => go.GetComponent<T>();
 		public Component GetComponent(Type type) => go.GetComponent(type);

@@ -10,10 +10,6 @@ public class DestroyObject : MonoBehaviour
     {
         // Only Teleportation and Hero tags survive; every other entering object is destroyed, even
         // untagged ones.
-        if (hit.gameObject.tag != "Teleportation" && hit.gameObject.tag != "Hero") UnityEngine.Object.Destroy(hit.gameObject);
-    }
-
-    public virtual void Main()
-    {
+        if (hit.gameObject.tag != "Teleportation" && hit.gameObject.tag != "Hero") Destroy(hit.gameObject);
     }
 }

@@ -147,36 +147,26 @@ public class GameManager : MonoBehaviour
 	{
 
 
-	GameObject logoCB = null;
+		Color colorToFadeTo;
 
+		colorToFadeTo = new Color (1f, 1f, 1f, 0);
+		// CrossFadeColor multiplies the image colour, so alpha 0 hides the logo and alpha 1
+		// restores it, each over 0.4 s.
+		GameObject.FindGameObjectWithTag ("LogoCB").GetComponent<Image> ().CrossFadeColor (colorToFadeTo, 0.4f, true, true);
+		// The logo stays hidden for 4.4 s, is shown for 3 s, then fades out before the log-in
+		// prefab appears.
+		yield return new WaitForSeconds (4.4f);
 
-		int testIntro;
+		colorToFadeTo = new Color (1f, 1f, 1f, 1f);
+		GameObject.FindGameObjectWithTag ("LogoCB").GetComponent<Image> ().CrossFadeColor (colorToFadeTo, 0.4f, true, true);
+		yield return new WaitForSeconds (3f);
 
-		if (true) {
-			Color colorToFadeTo;
+		colorToFadeTo = new Color (1f, 1f, 1f, 0);
+		GameObject.FindGameObjectWithTag ("LogoCB").GetComponent<Image> ().CrossFadeColor (colorToFadeTo, 0.4f, true, true);
+		yield return new WaitForSeconds (0.4f);
 
-			colorToFadeTo = new Color (1f, 1f, 1f, 0);
-			// CrossFadeColor multiplies the image colour, so alpha 0 hides the logo and alpha 1
-			// restores it, each over 0.4 s.
-			GameObject.FindGameObjectWithTag ("LogoCB").GetComponent<Image> ().CrossFadeColor (colorToFadeTo, 0.4f, true, true);
-			// The logo stays hidden for 4.4 s, is shown for 3 s, then fades out before the log-in
-			// prefab appears.
-			yield return new WaitForSeconds (4.4f);
-
-			colorToFadeTo = new Color (1f, 1f, 1f, 1f);
-			GameObject.FindGameObjectWithTag ("LogoCB").GetComponent<Image> ().CrossFadeColor (colorToFadeTo, 0.4f, true, true);
-			yield return new WaitForSeconds (3f);
-
-			colorToFadeTo = new Color (1f, 1f, 1f, 0);
-			GameObject.FindGameObjectWithTag ("LogoCB").GetComponent<Image> ().CrossFadeColor (colorToFadeTo, 0.4f, true, true);
-			yield return new WaitForSeconds (0.4f);
-
-			GameObject ADGC = null;
-   
-			ADGC = (GameObject)Resources.Load ("Prefab/PF_GCLogIn");
-			GameObject.Instantiate (ADGC, new Vector3 (0, 0, 7), 	Quaternion.Euler (0, 0, 0));
-		}
-
+		GameObject PF_GCLogIn = (GameObject)Resources.Load ("Prefab/PF_GCLogIn");
+		GameObject.Instantiate (PF_GCLogIn, new Vector3 (0, 0, 7), 	Quaternion.Euler (0, 0, 0));
 
 
 		ConnectionTesterStatus cnxStatus = Network.TestConnection ();
@@ -190,10 +180,8 @@ public class GameManager : MonoBehaviour
 				Advertisement.Initialize ("UNITY_ADS_GAME_ID");
 			}
 		}
-	Color colorToFadeTo5;
-
-	colorToFadeTo5 = new Color (1f, 1f, 1f, 0);
-		GameObject.FindGameObjectWithTag ("fond_ecran2").GetComponent<Image> ().CrossFadeColor (colorToFadeTo5, 0.4f, true, true);
+		colorToFadeTo = new Color (1f, 1f, 1f, 0);
+		GameObject.FindGameObjectWithTag ("fond_ecran2").GetComponent<Image> ().CrossFadeColor (colorToFadeTo, 0.4f, true, true);
 		yield return new WaitForSeconds (0.4f);
 
 

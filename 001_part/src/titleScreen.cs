@@ -187,17 +187,14 @@ public class titleScreen : MonoBehaviour {
 		// world units.
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p = 0;
-
 		Vector3 tmpPos = obj_Back.transform.position;
 		// z is first forced to 0 and then lowered, so the final world z is always -9 whatever the
 		// prefab's own z. Lower z layers the element in front of anything at z 0.
-		tmpPos.z = tmp_p;
+		tmpPos.z = 0;
 		obj_Back.transform.position = tmpPos;
 
-		float test_1 = obj_Back.transform.position.z - 9;
 		Vector3 test_2 = obj_Back.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 9;
 		obj_Back.transform.position = test_2;
 
 		// Rotated 180° about z. The exit arrow prefab is flipped to point the other way, and the
@@ -205,16 +202,13 @@ public class titleScreen : MonoBehaviour {
 		obj_Exit = (GameObject) Instantiate(PF_ExitCredits, new Vector3(-12.2f, (Camera.main.transform.position.y + 22),0), Quaternion.Euler(0, 0, 180));
 		obj_Exit.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p2 = 0;
-
 		Vector3 tmpPos2 = obj_Exit.transform.position;
-		tmpPos2.z = tmp_p2;
+		tmpPos2.z = 0;
 		obj_Exit.transform.position = tmpPos2;
 
 		// The final z is -18, which puts the exit button nine units in front of the -9 background.
-		float test_3 = obj_Exit.transform.position.z - 18;
 		Vector3 test_4 = obj_Exit.transform.position;
-		test_4.z = test_3;
+		test_4.z -= 18;
 		obj_Exit.transform.position = test_4;
 
 		// hideCredits looks this object up by this tag, so the tag must be set here.
@@ -291,15 +285,12 @@ public class titleScreen : MonoBehaviour {
 		obj_Exit = (GameObject) Instantiate(PF_ExitSettings, new Vector3(-12.2f, (Camera.main.transform.position.y + 22),0), Quaternion.Euler(0, 0, 180));
 		obj_Exit.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p2 = 0;
-
 		Vector3 tmpPos2 = obj_Exit.transform.position;
-		tmpPos2.z = tmp_p2;
+		tmpPos2.z = 0;
 		obj_Exit.transform.position = tmpPos2;
 
-		float test_3 = obj_Exit.transform.position.z - 18;
 		Vector3 test_4 = obj_Exit.transform.position;
-		test_4.z = test_3;
+		test_4.z -= 18;
 		obj_Exit.transform.position = test_4;
 
 	}
@@ -320,15 +311,12 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_MenuHeart, new Vector3(0,(Camera.main.transform.position.y),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p = 0;
-
 		Vector3 tmpPos = obj_Back.transform.position;
-		tmpPos.z = tmp_p;
+		tmpPos.z = 0;
 		obj_Back.transform.position = tmpPos;
 
-		float test_1 = obj_Back.transform.position.z - 9;
 		Vector3 test_2 = obj_Back.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 9;
 		obj_Back.transform.position = test_2;
 
 
@@ -338,59 +326,47 @@ public class titleScreen : MonoBehaviour {
 		obj_Music.transform.parent = canvas_Upperfloor.transform;
 	
 		
-		int tmp_p2 = 0;
-
 		Vector3 tmpPos2 = obj_Music.transform.position;
-		tmpPos2.z = tmp_p2;
+		tmpPos2.z = 0;
 		obj_Music.transform.position = tmpPos2;
 
-		float test_3 = obj_Music.transform.position.z - 18;
 		Vector3 test_4 = obj_Music.transform.position;
-		test_4.z = test_3;
+		test_4.z -= 18;
 		obj_Music.transform.position = test_4;
 
 
 		obj_SFX = (GameObject) Instantiate(PF_Settings2, new Vector3(6.8f, (Camera.main.transform.position.y + 5.5f),0), Quaternion.Euler(0f, 0f, 0f));
 		obj_SFX.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p3 = 0;
-
 		Vector3 tmpPos3 = obj_SFX.transform.position;
-		tmpPos3.z = tmp_p3;
+		tmpPos3.z = 0;
 		obj_SFX.transform.position = tmpPos3;
 
-		float test_5 = obj_SFX.transform.position.z - 18;
 		Vector3 test_6 = obj_SFX.transform.position;
-		test_6.z = test_5;
+		test_6.z -= 18;
 		obj_SFX.transform.position = test_6;
 
 
 		obj_Mail = (GameObject) Instantiate(PF_Settings3, new Vector3(-6.8f, (Camera.main.transform.position.y - 10.6f),0), Quaternion.Euler(0f, 0f, 0f));
 		obj_Mail.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p4 = 0;
-
 		Vector3 tmpPos4 = obj_Mail.transform.position;
-		tmpPos4.z = tmp_p4;
+		tmpPos4.z = 0;
 		obj_Mail.transform.position = tmpPos4;
 
-		float test_7 = obj_Mail.transform.position.z - 18;
 		Vector3 test_8 = obj_Mail.transform.position;
-		test_8.z = test_7;
+		test_8.z -= 18;
 		obj_Mail.transform.position = test_8;
 
 		obj_Instr = (GameObject) Instantiate(PF_Settings4, new Vector3(6.8f, (Camera.main.transform.position.y - 10.6f),0), Quaternion.Euler(0f, 0f, 0f));
 		obj_Instr.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p5 = 0;
-
 		Vector3 tmpPos5 = obj_Instr.transform.position;
-		tmpPos5.z = tmp_p5;
+		tmpPos5.z = 0;
 		obj_Instr.transform.position = tmpPos5;
 
-		float test_9 = obj_Instr.transform.position.z - 18;
 		Vector3 test_10 = obj_Instr.transform.position;
-		test_10.z = test_9;
+		test_10.z -= 18;
 		obj_Instr.transform.position = test_10;
 
 
@@ -440,15 +416,13 @@ public class titleScreen : MonoBehaviour {
 
 		obj_Fond = (GameObject) Instantiate(PF_FondTitre, new Vector3(0,(Camera.main.transform.position.y ),0), Quaternion.Euler(0, 0, 0));
 		// Instantiated at z 0, so this leaves the retry background at z -8.
-		float test_1 = obj_Fond.transform.position.z - 8;
 		Vector3 test_2 = obj_Fond.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 8;
 		obj_Fond.transform.position = test_2;
 
 		if(obj_Fond.transform.position.z == 12){
-			float test_3 = obj_Fond.transform.position.z - 10;
 			Vector3 test_4 = obj_Fond.transform.position;
-			test_4.z = test_3;
+			test_4.z -= 10;
 			obj_Fond.transform.position = test_4;
 		}
 
@@ -514,9 +488,8 @@ public class titleScreen : MonoBehaviour {
 
 		// Instantiated at z 0, so the flash ends at z -16 and appears above the -9 menu
 		// backgrounds.
-		float tmp = obj_Screen.transform.position.z - 16;
 		Vector3 tmpPos = obj_Screen.transform.position;
-		tmpPos.z = tmp;
+		tmpPos.z -= 16;
 		obj_Screen.transform.position = tmpPos;
 
 	}
@@ -552,38 +525,33 @@ public class titleScreen : MonoBehaviour {
 		// not remove it. hideFondTitre does, through "Image_Title".
 		obj_BG.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp = obj_BG.transform.position.z - 10;
 		Vector3 tmpPos = obj_BG.transform.position;
-		tmpPos.z = tmp;
+		tmpPos.z -= 10;
 		obj_BG.transform.position = tmpPos;
 
 		//FOND DE L'ELEVATOR
 		obj_FondEl = (GameObject) Instantiate(PF_FondElevator, new Vector3(0,(Camera.main.transform.position.y + 8),0), Quaternion.Euler(0, 0, 0));
 		obj_FondEl.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp2 = obj_FondEl.transform.position.z - 16;
 		Vector3 tmpPos2 = obj_FondEl.transform.position;
-		tmpPos2.z = tmp2;
+		tmpPos2.z -= 16;
 		obj_FondEl.transform.position = tmpPos2;
 
 		//LA BOULE
 		obj_Wheel1 = (GameObject) Instantiate(PF_Wheel1, new Vector3(-2.56f, (Camera.main.transform.position.y + 2.85f),5), Quaternion.Euler(0, 0, 0));
 		obj_Wheel1.transform.parent = canvas_Upperfloor.transform;
 
-		float testscale1 = 0.5f;
 		// Only x and y are halved. z keeps the prefab's scale so depth sorting is unaffected.
 		Vector3 testscalepos1 = obj_Wheel1.transform.localScale;
-		testscalepos1.x = testscale1;
+		testscalepos1.x = 0.5f;
 		obj_Wheel1.transform.localScale = testscalepos1;
 
-		float testscale2 = 0.5f;
 		Vector3 testscalepos2 = obj_Wheel1.transform.localScale;
-		testscalepos2.y = testscale2;
+		testscalepos2.y = 0.5f;
 		obj_Wheel1.transform.localScale = testscalepos2;
 
-		float tmp5 = obj_Wheel1.transform.position.z - 17;
 		Vector3 tmpPos5 = obj_Wheel1.transform.position;
-		tmpPos5.z = tmp5;
+		tmpPos5.z -= 17;
 		obj_Wheel1.transform.position = tmpPos5;
 
 		obj_Wheel2 = (GameObject) Instantiate(PF_Wheel1, new Vector3(2.45f, (Camera.main.transform.position.y + 2.85f),5), Quaternion.Euler(0, 0, 0));
@@ -593,19 +561,16 @@ public class titleScreen : MonoBehaviour {
 
 		obj_Wheel2.tag = "wheel2";
 
-		int testscale3 = 1;
 		Vector3 testscalepos3 = obj_Wheel2.transform.localScale;
-		testscalepos3.x = testscale3;
+		testscalepos3.x = 1;
 		obj_Wheel2.transform.localScale = testscalepos3;
 
-		int testscale4 = 1;
 		Vector3 testscalepos4 = obj_Wheel2.transform.localScale;
-		testscalepos4.y = testscale4;
+		testscalepos4.y = 1;
 		obj_Wheel2.transform.localScale = testscalepos4;
 
-		float tmp6 = obj_Wheel2.transform.position.z - 17;
 		Vector3 tmpPos6 = obj_Wheel2.transform.position;
-		tmpPos6.z = tmp6;
+		tmpPos6.z -= 17;
 		obj_Wheel2.transform.position = tmpPos6;
 
 		obj_Wheel2.transform.rotation = obj_Wheel2.transform.rotation * Quaternion.Euler(0, 0, 45);
@@ -620,9 +585,8 @@ public class titleScreen : MonoBehaviour {
 
 		obj_Holder.tag = "Perso_Zoom";
 
-		float tmp4 = obj_Holder.transform.position.z - 17;
 		Vector3 tmpPos4 = obj_Holder.transform.position;
-		tmpPos4.z = tmp4;
+		tmpPos4.z -= 17;
 		obj_Holder.transform.position = tmpPos4;
 
 
@@ -631,9 +595,8 @@ public class titleScreen : MonoBehaviour {
 		obj_PorteEl = (GameObject) Instantiate(PF_PorteElevator, new Vector3(-3.16f, (Camera.main.transform.position.y + 9),6), Quaternion.Euler(0, 0, 0));
 		obj_PorteEl.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp9 = obj_PorteEl.transform.position.z - 18;
 		Vector3 tmpPos9 = obj_PorteEl.transform.position;
-		tmpPos9.z = tmp9;
+		tmpPos9.z -= 18;
 		obj_PorteEl.transform.position = tmpPos9;
 
 		// Both doors come from one prefab. Only the second is retagged "Porte_elevator2", so
@@ -643,9 +606,8 @@ public class titleScreen : MonoBehaviour {
 
 		obj_PorteEl2.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp2_8 = obj_PorteEl2.transform.position.z - 18;
 		Vector3 tmpPos2_8 = obj_PorteEl2.transform.position;
-		tmpPos2_8.z = tmp2_8;
+		tmpPos2_8.z -= 18;
 		obj_PorteEl2.transform.position = tmpPos2_8;
 
 
@@ -653,18 +615,16 @@ public class titleScreen : MonoBehaviour {
 		obj_Elev = (GameObject) Instantiate(PF_Elevator, new Vector3(0,(Camera.main.transform.position.y),6), Quaternion.Euler(0, 0, 0));
 		obj_Elev.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_8 = obj_Elev.transform.position.z - 18;
 		Vector3 tmpPos_8 = obj_Elev.transform.position;
-		tmpPos_8.z = tmp_8;
+		tmpPos_8.z -= 18;
 		obj_Elev.transform.position = tmpPos_8;
 
 		//ARROW
 		obj_Elev_Arrow = (GameObject) Instantiate(PF_Fleche, new Vector3(- 0.13f,(Camera.main.transform.position.y + 20.9f),6), Quaternion.Euler(0, 0, 0));
 		obj_Elev_Arrow.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp7 = obj_Elev_Arrow.transform.position.z - 17;
 		Vector3 tmpPos7 = obj_Elev_Arrow.transform.position;
-		tmpPos7.z = tmp7;
+		tmpPos7.z -= 17;
 		obj_Elev_Arrow.transform.position = tmpPos7;
 
 		//ENGINE
@@ -719,9 +679,8 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_BoxBleu1, new Vector3(0,(Camera.main.transform.position.y - 6.84f),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_1 = obj_Back.transform.position.z - 16;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 16;
 		obj_Back.transform.position = tmpPos_1;
 
 		obj_Back2 = (GameObject) Instantiate(PF_BoxBleu1Zone, new Vector3(0,(Camera.main.transform.position.y - 6.84f),0), Quaternion.Euler(0, 0, 0));
@@ -729,9 +688,8 @@ public class titleScreen : MonoBehaviour {
 		// while canvas_Upperfloor holds the visuals.
 		obj_Back2.transform.parent = canvas_Control.transform;
 
-		float tmp_2 = obj_Back2.transform.position.z - 16;
 		Vector3 tmpPos_2 = obj_Back2.transform.position;
-		tmpPos_2.z = tmp_2;
+		tmpPos_2.z -= 16;
 		obj_Back2.transform.position = tmpPos_2;
 
 		//BOX BLEUE BASSE
@@ -739,17 +697,15 @@ public class titleScreen : MonoBehaviour {
 		obj_Back3 = (GameObject) Instantiate(PF_BoxBleu2, new Vector3(0,(Camera.main.transform.position.y - 19f),0), Quaternion.Euler(0, 0, 0));
 		obj_Back3.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_3 = obj_Back3.transform.position.z - 16;
 		Vector3 tmpPos_3 = obj_Back3.transform.position;
-		tmpPos_3.z = tmp_3;
+		tmpPos_3.z -= 16;
 		obj_Back3.transform.position = tmpPos_3;
 
 		obj_Back4 = (GameObject) Instantiate(PF_BoxBleu2Zone, new Vector3(0,(Camera.main.transform.position.y - 19f),0), Quaternion.Euler(0, 0, 0));
 		obj_Back4.transform.parent = canvas_Control.transform;
 
-		float tmp_4 = obj_Back4.transform.position.z - 16;
 		Vector3 tmpPos_4 = obj_Back4.transform.position;
-		tmpPos_4.z = tmp_4;
+		tmpPos_4.z -= 16;
 		obj_Back4.transform.position = tmpPos_4;
 
 		//HEART1
@@ -757,43 +713,37 @@ public class titleScreen : MonoBehaviour {
 		obj_Heart1.transform.parent = canvas_Upperfloor.transform;
 		
 		// The int 1 converts implicitly to a float scale of 1.0.
-		int tmp6 = 1;
 		Vector3 tmpPos6 = obj_Heart1.transform.localScale;
-		tmpPos6.x = tmp6;
+		tmpPos6.x = 1;
 		obj_Heart1.transform.localScale = tmpPos6;
 
-		int tmp2_6 = 1;
 		Vector3 tmpPos2_6 = obj_Heart1.transform.localScale;
-		tmpPos2_6.y = tmp2_6;
+		tmpPos2_6.y = 1;
 		obj_Heart1.transform.localScale = tmpPos2_6;
 
 		// The two counters come from one prefab and are given distinct tags so each can be
 		// destroyed separately.
 		obj_Heart1.tag = "Imageheart1";
 
-		float tmp5 = obj_Heart1.transform.position.z - 10;
 		Vector3 tmpPos5 = obj_Heart1.transform.position;
-		tmpPos5.z = tmp5;
+		tmpPos5.z -= 10;
 		obj_Heart1.transform.position = tmpPos5;
 
 		obj_Heart2 = (GameObject) Instantiate(PF_RecepCounter, new Vector3(4,(Camera.main.transform.position.y - 19),5), Quaternion.Euler(0, 0, 0));
 		obj_Heart2.transform.parent = canvas_Upperfloor.transform;
 		
-		int tmp7 = 1;
 		Vector3 tmpPos7 = obj_Heart2.transform.localScale;
-		tmpPos7.x = tmp7;
+		tmpPos7.x = 1;
 		obj_Heart2.transform.localScale = tmpPos7;
 
-		int tmp2_7 = 1;
 		Vector3 tmpPos2_7 = obj_Heart2.transform.localScale;
-		tmpPos2_7.y = tmp2_7;
+		tmpPos2_7.y = 1;
 		obj_Heart2.transform.localScale = tmpPos2_7;
 
 		obj_Heart2.tag = "Imageheart2";
 
-		float tmp8 = obj_Heart2.transform.position.z - 10;
 		Vector3 tmpPos8 = obj_Heart2.transform.position;
-		tmpPos8.z = tmp8;
+		tmpPos8.z -= 10;
 		obj_Heart2.transform.position = tmpPos8;
 
 		//BOUTON ADD 1
@@ -808,9 +758,8 @@ public class titleScreen : MonoBehaviour {
 		obj_ImgBest = (GameObject) Instantiate(PF_ImgBest, new Vector3(8f,(Camera.main.transform.position.y - 16f),0), Quaternion.Euler(0, 0, 0));
 		obj_ImgBest.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_9 = obj_ImgBest.transform.position.z - 10;
 		Vector3 tmpPos_9 = obj_ImgBest.transform.position;
-		tmpPos_9.z = tmp_9;
+		tmpPos_9.z -= 10;
 		obj_ImgBest.transform.position = tmpPos_9;
 	}
 
@@ -867,21 +816,18 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_BoxBleu1, new Vector3(0,(Camera.main.transform.position.y),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_1 = obj_Back.transform.position.z - 10;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 10;
 		obj_Back.transform.position = tmpPos_1;
 
 		obj_Back.tag = "MsgBox";
 
-		float tmp2 = 1.5f;
 		Vector3 tmpPos2 = obj_Back.transform.localScale;
-		tmpPos2.x = tmp2;
+		tmpPos2.x = 1.5f;
 		obj_Back.transform.localScale = tmpPos2;
 
-		float tmp3 = 1.5f;
 		Vector3 tmpPos3 = obj_Back.transform.localScale;
-		tmpPos3.y = tmp3;
+		tmpPos3.y = 1.5f;
 		obj_Back.transform.localScale = tmpPos3;
 	}
 
@@ -908,9 +854,8 @@ public class titleScreen : MonoBehaviour {
 		obj_Back2 = (GameObject) Instantiate(PF_MsgZoneNetwork, new Vector3(0,(Camera.main.transform.position.y),0), Quaternion.Euler(0, 0, 0));
 		obj_Back2.transform.parent = canvas_Control.transform;
 
-		float tmp_2 = obj_Back2.transform.position.z - 10;
 		Vector3 tmpPos_2 = obj_Back2.transform.position;
-		tmpPos_2.z = tmp_2;
+		tmpPos_2.z -= 10;
 		obj_Back2.transform.position = tmpPos_2;
 	}
 
@@ -936,29 +881,25 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_BoxBleu1, new Vector3(0,(Camera.main.transform.position.y),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_1 = obj_Back.transform.position.z - 10;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 10;
 		obj_Back.transform.position = tmpPos_1;
 
 		obj_Back.tag = "MsgBox";
 
-		float tmp2 = 1.5f;
 		Vector3 tmpPos2 = obj_Back.transform.localScale;
-		tmpPos2.x = tmp2;
+		tmpPos2.x = 1.5f;
 		obj_Back.transform.localScale = tmpPos2;
 
-		float tmp3 = 1.5f;
 		Vector3 tmpPos3 = obj_Back.transform.localScale;
-		tmpPos3.y = tmp3;
+		tmpPos3.y = 1.5f;
 		obj_Back.transform.localScale = tmpPos3;
 
 		obj_Back2 = (GameObject) Instantiate(PF_MsgZoneRestore, new Vector3(0,(Camera.main.transform.position.y),0), Quaternion.Euler(0, 0, 0));
 		obj_Back2.transform.parent = canvas_Control.transform;
 
-		float tmp_2 = obj_Back2.transform.position.z - 10;
 		Vector3 tmpPos_2 = obj_Back2.transform.position;
-		tmpPos_2.z = tmp_2;
+		tmpPos_2.z -= 10;
 		obj_Back2.transform.position = tmpPos_2;
 	}
 
@@ -982,29 +923,25 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_BoxBleu1, new Vector3(0,(Camera.main.transform.position.y),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_1 = obj_Back.transform.position.z - 10;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 10;
 		obj_Back.transform.position = tmpPos_1;
 
 		obj_Back.tag = "MsgBox";
 
-		float tmp2 = 1.5f;
 		Vector3 tmpPos2 = obj_Back.transform.localScale;
-		tmpPos2.x = tmp2;
+		tmpPos2.x = 1.5f;
 		obj_Back.transform.localScale = tmpPos2;
 
-		float tmp3 = 1.5f;
 		Vector3 tmpPos3 = obj_Back.transform.localScale;
-		tmpPos3.y = tmp3;
+		tmpPos3.y = 1.5f;
 		obj_Back.transform.localScale = tmpPos3;
 
 		obj_Back2 = (GameObject) Instantiate(PF_MsgZone, new Vector3(0,(Camera.main.transform.position.y),0), Quaternion.Euler(0, 0, 0));
 		obj_Back2.transform.parent = canvas_Control.transform;
 
-		float tmp_2 = obj_Back2.transform.position.z - 10;
 		Vector3 tmpPos_2 = obj_Back2.transform.position;
-		tmpPos_2.z = tmp_2;
+		tmpPos_2.z -= 10;
 		obj_Back2.transform.position = tmpPos_2;
 	}
 
@@ -1040,17 +977,15 @@ public class titleScreen : MonoBehaviour {
 		obj_Back2 = (GameObject) Instantiate(PF_Tweet, new Vector3(-4.82f,(Camera.main.transform.position.y + 1.5f),0), Quaternion.Euler(0, 0, 0));
 		obj_Back2.transform.parent = canvas_Control.transform;
 
-		float tmp_9 = obj_Back2.transform.position.z - 18;
 		Vector3 tmpPos_9 = obj_Back2.transform.position;
-		tmpPos_9.z = tmp_9;
+		tmpPos_9.z -= 18;
 		obj_Back2.transform.position = tmpPos_9;
 
 		obj_Back3 = (GameObject) Instantiate(PF_FB, new Vector3(4.82f,(Camera.main.transform.position.y + 1.5f),0), Quaternion.Euler(0, 0, 0));
 		obj_Back3.transform.parent = canvas_Control.transform;
 
-		float tmp_10 = obj_Back3.transform.position.z - 18;
 		Vector3 tmpPos_10 = obj_Back3.transform.position;
-		tmpPos_10.z = tmp_10;
+		tmpPos_10.z -= 18;
 		obj_Back3.transform.position = tmpPos_10;
 
 
@@ -1059,9 +994,8 @@ public class titleScreen : MonoBehaviour {
 
 		// The exit's z is set absolutely to -18, not offset from the spawn z, which gives the same
 		// result because the spawn z is 0.
-		int tmp6 = -18;
 		Vector3 tmpPos6 = obj_Exit.transform.position;
-		tmpPos6.z = tmp6;
+		tmpPos6.z = -18;
 		obj_Exit.transform.position = tmpPos6;
 	}
 
@@ -1097,9 +1031,8 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_MenuHeart, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_1 = obj_Back.transform.position.z - 10;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 10;
 		obj_Back.transform.position = tmpPos_1;
 
 
@@ -1107,17 +1040,15 @@ public class titleScreen : MonoBehaviour {
 		obj_ImgKaddy = (GameObject) Instantiate(PF_ImgKaddy, new Vector3(0,(Camera.main.transform.position.y + 19.5f),0), Quaternion.Euler(0, 0, 0));
 		obj_ImgKaddy.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_2 = obj_ImgKaddy.transform.position.z - 20;
 		Vector3 tmpPos_2 = obj_ImgKaddy.transform.position;
-		tmpPos_2.z = tmp_2;
+		tmpPos_2.z -= 20;
 		obj_ImgKaddy.transform.position = tmpPos_2;
 
 		obj_RCounter = (GameObject) Instantiate(PF_RecepCounter2, new Vector3(0,(Camera.main.transform.position.y + 4),0), Quaternion.Euler(0, 0, 0));
 		obj_RCounter.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_3 = obj_RCounter.transform.position.z - 17;
 		Vector3 tmpPos_3 = obj_RCounter.transform.position;
-		tmpPos_3.z = tmp_3;
+		tmpPos_3.z -= 17;
 		obj_RCounter.transform.position = tmpPos_3;
 
 	}
@@ -1131,9 +1062,8 @@ public class titleScreen : MonoBehaviour {
 		obj_Exit = (GameObject) Instantiate(PF_ExitMenuHeart, new Vector3(-12.2f, (Camera.main.transform.position.y + 22),0), Quaternion.Euler(0, 0, -180));
 		obj_Exit.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp3 = obj_Exit.transform.position.z - 10;
 		Vector3 tmpPos3 = obj_Exit.transform.position;
-		tmpPos3.z = tmp3;
+		tmpPos3.z -= 10;
 		obj_Exit.transform.position = tmpPos3;
 
 		obj_Exit.tag = "Exit_Menu_Hearts";
@@ -1186,82 +1116,72 @@ public class titleScreen : MonoBehaviour {
 
 		obj_Back = (GameObject) Instantiate(PF_FondBox, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
-		float tmp_1 = obj_Back.transform.position.z - 10;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 10;
 		obj_Back.transform.position = tmpPos_1;
 
 		//CADEAU 1 HORS JEU
 		obj_Cado = (GameObject) Instantiate(PF_Cado1, new Vector3(-9.12f,(Camera.main.transform.position.y - 2.3f),0), Quaternion.Euler(0, 0, 0));
 		obj_Cado.transform.parent = canvas_Upperfloor.transform;
-		float tmp_3 = obj_Cado.transform.position.z - 16;
 		Vector3 tmpPos_3 = obj_Cado.transform.position;
-		tmpPos_3.z = tmp_3;
+		tmpPos_3.z -= 16;
 		obj_Cado.transform.position = tmpPos_3;
 
 		obj_CadoHalo = (GameObject) Instantiate(PF_AnimCoin1, new Vector3(-10.46f,(Camera.main.transform.position.y - 2.25f),0), Quaternion.Euler(0, 0, 0));
 		obj_CadoHalo.transform.parent = canvas_Upperfloor.transform;
-		float test_4 = obj_CadoHalo.transform.position.z - 16;
 		Vector3 test_5 = obj_CadoHalo.transform.position;
-		test_5.z = test_4;
+		test_5.z -= 16;
 		obj_CadoHalo.transform.position = test_5;
 
 	
 		//CADEAU 2 VIDE
 		obj_CadoWind = (GameObject) Instantiate(PF_Cado2, new Vector3(-0.4f,(Camera.main.transform.position.y - 2.3f),0), Quaternion.Euler(0, 0, 0));
 		obj_CadoWind.transform.parent = canvas_Upperfloor.transform;
-		float tmp_6 = obj_CadoWind.transform.position.z - 16;
 		Vector3 tmpPos_6 = obj_CadoWind.transform.position;
-		tmpPos_6.z = tmp_6;
+		tmpPos_6.z -= 16;
 		obj_CadoWind.transform.position = tmpPos_6;
 
 		obj_CadoBox = (GameObject) Instantiate(PF_AnimCoin2, new Vector3(-1.68f,(Camera.main.transform.position.y - 2.35f),0), Quaternion.Euler(0, 0, 0));
 		obj_CadoBox.transform.parent = canvas_Upperfloor.transform;
-		float test_7 = obj_CadoBox.transform.position.z - 16;
 		Vector3 test_8 = obj_CadoBox.transform.position;
-		test_8.z = test_7;
+		test_8.z -= 16;
 		obj_CadoBox.transform.position = test_8;
 
 
 		//CADEAU 3 OUT
 		obj_CadoPerso = (GameObject) Instantiate(PF_Cado3, new Vector3(7.9f,(Camera.main.transform.position.y - 2.3f),0), Quaternion.Euler(0, 0, 0));
 		obj_CadoPerso.transform.parent = canvas_Upperfloor.transform;
-		float test_9 = obj_CadoPerso.transform.position.z - 16;
 		Vector3 test_10 = obj_CadoPerso.transform.position;
-		test_10.z = test_9;
+		test_10.z -= 16;
 		obj_CadoPerso.transform.position = test_10;
 
 		// The local variable is reused for the third coin animation. The first one stays in the
 		// scene and hideCanvasBox finds it under its own tag.
 		obj_CadoHalo = (GameObject) Instantiate(PF_AnimCoin3, new Vector3(6.62f,(Camera.main.transform.position.y - 2.3f),0), Quaternion.Euler(0, 0, 0));
 		obj_CadoHalo.transform.parent = canvas_Upperfloor.transform;
-		float test_3 = obj_CadoHalo.transform.position.z - 16;
 		Vector3 test_6 = obj_CadoHalo.transform.position;
-		test_6.z = test_3;
+		test_6.z -= 16;
 		obj_CadoHalo.transform.position = test_6;
 
 		//BOX ET ZONE A
 		obj_BoxA = (GameObject) Instantiate(PF_BoxA, new Vector3(-9.1f,(Camera.main.transform.position.y - 3.9f),0), Quaternion.Euler(0, 0, 0)); //Coordinate of the prefab in the scene
 		obj_BoxA.transform.parent = canvas_Upperfloor.transform;
-		float tmp_4 = obj_BoxA.transform.position.z - 17;
 		Vector3 tmpPos_4 = obj_BoxA.transform.position;
-		tmpPos_4.z = tmp_4;
+		tmpPos_4.z -= 17;
 		obj_BoxA.transform.position = tmpPos_4;
 
 		//BOX ET ZONE B
 		obj_BoxB = (GameObject) Instantiate(PF_BoxB, new Vector3(-0.32f,(Camera.main.transform.position.y - 3.9f),0), Quaternion.Euler(0, 0, 0)); //Coordinate of the prefab in the scene
 		obj_BoxB.transform.parent = canvas_Upperfloor.transform;
-		float tmpx_4 = obj_BoxB.transform.position.z - 17;
 		Vector3 tmpPosx_4 = obj_BoxB.transform.position;
-		tmpPosx_4.z = tmpx_4;
+		tmpPosx_4.z -= 17;
 		obj_BoxB.transform.position = tmpPosx_4;
 
 		//BOX ET ZONE C
 		obj_BoxC = (GameObject) Instantiate(PF_BoxC, new Vector3(8f,(Camera.main.transform.position.y - 3.9f),0), Quaternion.Euler(0, 0, 0)); //Coordinate of the prefab in the scene
 		obj_BoxC.transform.parent = canvas_Upperfloor.transform;
-		float tmpy_4 = obj_BoxC.transform.position.z - 17;
 		Vector3 tmpPosy_4 = obj_BoxC.transform.position;
-		tmpPosy_4.z = tmpy_4;
+		tmpPosy_4.z -= 17;
 		obj_BoxC.transform.position = tmpPosy_4;
 
 
@@ -1425,17 +1345,15 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_RetryBox, new Vector3(0,(Camera.main.transform.position.y - 11),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp3 = obj_Back.transform.position.z - 16;
 		Vector3 tmpPos3 = obj_Back.transform.position;
-		tmpPos3.z = tmp3;
+		tmpPos3.z -= 16;
 		obj_Back.transform.position = tmpPos3;
 
 		obj_KaddyZone = (GameObject) Instantiate(PF_RetryKaddyZone, new Vector3(-10,(Camera.main.transform.position.y - 10),0), Quaternion.Euler(0, 0, 0));
 		obj_KaddyZone.transform.parent = canvas_Control.transform;
 
-		float tmpu5 = obj_KaddyZone.transform.position.z - 16;
 		Vector3 tmpPosu5 = obj_KaddyZone.transform.position;
-		tmpPosu5.z = tmpu5;
+		tmpPosu5.z -= 16;
 		obj_KaddyZone.transform.position = tmpPosu5;
 
 		// This is the only spawn that also offsets x by the camera's x (+15.5), so it tracks
@@ -1444,28 +1362,24 @@ public class titleScreen : MonoBehaviour {
 		obj_Retry.transform.parent = canvas_Upperfloor.transform;
 
 		// Doubled in x and y so the heart renders at twice the prefab size.
-		int tmp5 = 2;
 		Vector3 tmpPos5 = obj_Retry.transform.localScale;
-		tmpPos5.x = tmp5;
+		tmpPos5.x = 2;
 		obj_Retry.transform.localScale = tmpPos5;
 
-		int tmp2_5 = 2;
 		Vector3 tmpPos2_5 = obj_Retry.transform.localScale;
-		tmpPos2_5.y = tmp2_5;
+		tmpPos2_5.y = 2;
 		obj_Retry.transform.localScale = tmpPos2_5;
 
-		float tmp4 = obj_Retry.transform.position.z - 17;
 		Vector3 tmpPos4 = obj_Retry.transform.position;
-		tmpPos4.z = tmp4;
+		tmpPos4.z -= 17;
 		obj_Retry.transform.position = tmpPos4;
 
 
 		obj_Zone = (GameObject) Instantiate(PF_RetryBoxZone, new Vector3(4.5f,(Camera.main.transform.position.y - 11),0), Quaternion.Euler(0, 0, 0));
 		obj_Zone.transform.parent = canvas_Control.transform;
 
-		float tmp5_4 = obj_Zone.transform.position.z - 16;
 		Vector3 tmpPos5_4 = obj_Zone.transform.position;
-		tmpPos5_4.z = tmp5_4;
+		tmpPos5_4.z -= 16;
 		obj_Zone.transform.position = tmpPos5_4;
 
 
@@ -1517,14 +1431,12 @@ public class titleScreen : MonoBehaviour {
 		obj_SettingsRestart.transform.parent = canvas_Upperfloor.transform;
 		obj_SettingsRestart.tag = "Button_SettingsRetry";
 
-		float tmp2 = 0.6f;
 		Vector3 tmpPos2 = obj_SettingsRestart.transform.localScale;
-		tmpPos2.x = tmp2;
+		tmpPos2.x = 0.6f;
 		obj_SettingsRestart.transform.localScale = tmpPos2;
 
-		float tmp3 = 0.6f;
 		Vector3 tmpPos3 = obj_SettingsRestart.transform.localScale;
-		tmpPos3.y = tmp3;
+		tmpPos3.y = 0.6f;
 		obj_SettingsRestart.transform.localScale = tmpPos3;
 
 		obj_Share = (GameObject) Instantiate(PF_Share, new Vector3(-11.82f,(Camera.main.transform.position.y - 23.29f),0), Quaternion.Euler(0, 0, 0));
@@ -1592,15 +1504,13 @@ public class titleScreen : MonoBehaviour {
 		obj_Select.transform.parent = canvas_Upperfloor.transform;
 
 
-		int tmp = 0;
 		Vector3 tmpPos = obj_Select.transform.position;
-		tmpPos.z = tmp;
+		tmpPos.z = 0;
 		obj_Select.transform.position = tmpPos;
 
 		// Forcing z to 0 and then subtracting 18 gives z -18.
-		float test_1 = obj_Select.transform.position.z - 18;
 		Vector3 test_2 = obj_Select.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 18;
 		obj_Select.transform.position = test_2;
 
 	}
@@ -1621,14 +1531,12 @@ public class titleScreen : MonoBehaviour {
 		obj_Select.transform.parent = canvas_Upperfloor.transform;
 
 
-		int tmp = 0;
 		Vector3 tmpPos = obj_Select.transform.position;
-		tmpPos.z = tmp;
+		tmpPos.z = 0;
 		obj_Select.transform.position = tmpPos;
 
-		float test_1 = obj_Select.transform.position.z - 18;
 		Vector3 test_2 = obj_Select.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 18;
 		obj_Select.transform.position = test_2;
 
 	}
@@ -1650,24 +1558,20 @@ public class titleScreen : MonoBehaviour {
 		obj_Fleche = (GameObject) Instantiate(PF_PlyrLft, new Vector3(-13.2f,(Camera.main.transform.position.y  - 2.5f),0), Quaternion.Euler(0, 0, 180));
 		obj_Fleche.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp4 = 0.4f;
 		Vector3 tmpPos4 = obj_Fleche.transform.localScale;
-		tmpPos4.x = tmp4;
+		tmpPos4.x = 0.4f;
 		obj_Fleche.transform.localScale = tmpPos4;
 
-		float tmp6 = 0.4f;
 		Vector3 tmpPos6 = obj_Fleche.transform.localScale;
-		tmpPos6.y = tmp6;
+		tmpPos6.y = 0.4f;
 		obj_Fleche.transform.localScale = tmpPos6;
 
-		int tmp = 0;
 		Vector3 tmpPos = obj_Fleche.transform.position;
-		tmpPos.z = tmp;
+		tmpPos.z = 0;
 		obj_Fleche.transform.position = tmpPos;
 
-		float test_1 = obj_Fleche.transform.position.z - 18;
 		Vector3 test_2 = obj_Fleche.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 18;
 		obj_Fleche.transform.position = test_2;
 
 		obj_Fleche.tag = "Plyr_Slct_Lft";
@@ -1688,24 +1592,20 @@ public class titleScreen : MonoBehaviour {
 		obj_Fleche = (GameObject) Instantiate(PF_PlyrRght, new Vector3(13.2f,(Camera.main.transform.position.y- 2.5f),0), Quaternion.Euler(0, 0, 0));
 		obj_Fleche.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp4 = 0.4f;
 		Vector3 tmpPos4 = obj_Fleche.transform.localScale;
-		tmpPos4.x = tmp4;
+		tmpPos4.x = 0.4f;
 		obj_Fleche.transform.localScale = tmpPos4;
 
-		float tmp6 = 0.4f;
 		Vector3 tmpPos6 = obj_Fleche.transform.localScale;
-		tmpPos6.y = tmp6;
+		tmpPos6.y = 0.4f;
 		obj_Fleche.transform.localScale = tmpPos6;
 
-		int tmp = 0;
 		Vector3 tmpPos = obj_Fleche.transform.position;
-		tmpPos.z = tmp;
+		tmpPos.z = 0;
 		obj_Fleche.transform.position = tmpPos;
 
-		float test_1 = obj_Fleche.transform.position.z - 18;
 		Vector3 test_2 = obj_Fleche.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 18;
 		obj_Fleche.transform.position = test_2;
 
 		obj_Fleche.tag = "Plyr_Slct_Rght";
@@ -1744,34 +1644,28 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_MenuHeart, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		int tmp_p = 0;
-
 		Vector3 tmpPos = obj_Back.transform.position;
-		tmpPos.z = tmp_p;
+		tmpPos.z = 0;
 		obj_Back.transform.position = tmpPos;
 
-		float test_1_0 = obj_Back.transform.position.z - 9;
 		Vector3 test_2_0 = obj_Back.transform.position;
-		test_2_0.z = test_1_0;
+		test_2_0.z -= 9;
 		obj_Back.transform.position = test_2_0;
 
 		//GRANDE BOULE
 		obj_Wheel = (GameObject) Instantiate(PF_Wheel1, new Vector3(-2.66f,15.0f,5), Quaternion.Euler(0, 0, 90));
 		obj_Wheel.transform.parent = canvas_Upperfloor.transform;
 
-		float testscale = 0.5f;
 		Vector3 testscalepos = obj_Wheel.transform.localScale;
-		testscalepos.x = testscale;
+		testscalepos.x = 0.5f;
 		obj_Wheel.transform.localScale = testscalepos;
 
-		float testscale2 = 0.5f;
 		Vector3 testscalepos2 = obj_Wheel.transform.localScale;
-		testscalepos2.y = testscale2;
+		testscalepos2.y = 0.5f;
 		obj_Wheel.transform.localScale = testscalepos2;
 
-		float tmp4 = obj_Wheel.transform.position.z - 17;
 		Vector3 tmpPos4 = obj_Wheel.transform.position;
-		tmpPos4.z = tmp4;
+		tmpPos4.z -= 17;
 		obj_Wheel.transform.position = tmpPos4;
 
 		//ENFANT DE LA BOULE | WHEEL 2
@@ -1780,19 +1674,16 @@ public class titleScreen : MonoBehaviour {
 
 		obj_Wheel2.tag = "wheel2";
 
-		float tmp8 = obj_Wheel2.transform.position.z - 17;
 		Vector3 tmpPos8 = obj_Wheel2.transform.position;
-		tmpPos8.z = tmp8;
+		tmpPos8.z -= 17;
 		obj_Wheel2.transform.position = tmpPos8;
 
-		int testscale6 = 1;
 		Vector3 testscalepos6 = obj_Wheel2.transform.localScale;
-		testscalepos6.x = testscale6;
+		testscalepos6.x = 1;
 		obj_Wheel2.transform.localScale = testscalepos6;
 
-		int testscale7 = 1;
 		Vector3 testscalepos7 = obj_Wheel2.transform.localScale;
-		testscalepos7.y = testscale7;
+		testscalepos7.y = 1;
 		obj_Wheel2.transform.localScale = testscalepos7;
 
 		//HOLDER DU HEROS CURRENT
@@ -1800,15 +1691,12 @@ public class titleScreen : MonoBehaviour {
 		obj_Holder.transform.parent = obj_Wheel.transform;
 		obj_Holder.tag = "Player_HolderCur";
 
-		int tmp_7 = 0;
-
 		Vector3 tmpPos_7 = obj_Holder.transform.position;
-		tmpPos_7.z = tmp_7;
+		tmpPos_7.z = 0;
 		obj_Holder.transform.position = tmpPos_7;
 
-		float test_3 = obj_Holder.transform.position.z - 16;
 		Vector3 test_4 = obj_Holder.transform.position;
-		test_4.z = test_3;
+		test_4.z -= 16;
 		obj_Holder.transform.position = test_4;
 
 		//SECONDE BOULE PRÉCÉDENTE
@@ -1818,19 +1706,16 @@ public class titleScreen : MonoBehaviour {
 
 		// The side wheels are 0.2 against 0.5 for the centre one. The 0.4 holder on a side wheel
 		// therefore renders at 0.08 of its prefab size.
-		float testscalePrv1 = 0.2f;
 		Vector3 testscaleposPrv1 = obj_WheelPrv1.transform.localScale;
-		testscaleposPrv1.x = testscalePrv1;
+		testscaleposPrv1.x = 0.2f;
 		obj_WheelPrv1.transform.localScale = testscaleposPrv1;
 
-		float testscalePrv2 = 0.2f;
 		Vector3 testscaleposPrv2 = obj_WheelPrv1.transform.localScale;
-		testscaleposPrv2.y = testscalePrv2;
+		testscaleposPrv2.y = 0.2f;
 		obj_WheelPrv1.transform.localScale = testscaleposPrv2;
 
-		float test_5 = obj_WheelPrv1.transform.position.z - 17;
 		Vector3 test_6 = obj_WheelPrv1.transform.position;
-		test_6.z = test_5;
+		test_6.z -= 17;
 		obj_WheelPrv1.transform.position = test_6;
 
 		//ENFANT DE LA BOULE | WHEEL 2 PRECEDENTE
@@ -1838,44 +1723,36 @@ public class titleScreen : MonoBehaviour {
 		obj_WheelPrv2.transform.parent = obj_WheelPrv1.transform;
 		obj_WheelPrv2.tag = "wheel2_prv";
 
-		int testscaleP = 1;
 		Vector3 testscalepositionP = obj_WheelPrv2.transform.localScale;
-		testscalepositionP.x = testscaleP;
+		testscalepositionP.x = 1;
 		obj_WheelPrv2.transform.localScale = testscalepositionP;
 
-		int testscaleP2 = 1;
 		Vector3 testscalepositionP2 = obj_WheelPrv2.transform.localScale;
-		testscalepositionP2.y = testscaleP2;
+		testscalepositionP2.y = 1;
 		obj_WheelPrv2.transform.localScale = testscalepositionP2;
 
-		float test_09 = obj_WheelPrv2.transform.position.z - 17;
 		Vector3 test_98 = obj_WheelPrv2.transform.position;
-		test_98.z = test_09;
+		test_98.z -= 17;
 		obj_WheelPrv2.transform.position = test_98;
 
 		obj_HolderPrv = (GameObject) Instantiate(PF_Holder, new Vector3(-8.74f,16.7f,7),Quaternion.Euler(0, 0, 0)); //Coordinate of the prefab in the scene
 		obj_HolderPrv.transform.parent = obj_WheelPrv1.transform;
 		obj_HolderPrv.tag = "Player_HolderPrv";
 
-		float testscaleHP = 0.4f;
 		Vector3 testscalepositionHP = obj_HolderPrv.transform.localScale;
-		testscalepositionHP.x = testscaleHP;
+		testscalepositionHP.x = 0.4f;
 		obj_HolderPrv.transform.localScale = testscalepositionHP;
 
-		float testscaleHP2 = 0.4f;
 		Vector3 testscalepositionHP2 = obj_HolderPrv.transform.localScale;
-		testscalepositionHP2.y = testscaleHP2;
+		testscalepositionHP2.y = 0.4f;
 		obj_HolderPrv.transform.localScale = testscalepositionHP2;
 
-		int tmpP8 = 0;
-
 		Vector3 tmpPosP8 = obj_HolderPrv.transform.position;
-		tmpPosP8.z = tmpP8;
+		tmpPosP8.z = 0;
 		obj_HolderPrv.transform.position = tmpPosP8;
 
-		float test_7 = obj_HolderPrv.transform.position.z - 16;
 		Vector3 test_8 = obj_HolderPrv.transform.position;
-		test_8.z = test_7;
+		test_8.z -= 16;
 		obj_HolderPrv.transform.position = test_8;
 
 
@@ -1884,19 +1761,16 @@ public class titleScreen : MonoBehaviour {
 		obj_WheelPrv1.transform.parent = canvas_Upperfloor.transform;
 		obj_WheelPrv1.tag = "wheel_prv2";
 
-		float T_testscalePrv1 = 0.2f;
 		Vector3 T_testscaleposPrv1 = obj_WheelPrv1.transform.localScale;
-		T_testscaleposPrv1.x = T_testscalePrv1;
+		T_testscaleposPrv1.x = 0.2f;
 		obj_WheelPrv1.transform.localScale = T_testscaleposPrv1;
 
-		float T_testscalePrv2 = 0.2f;
 		Vector3 T_testscaleposPrv2 = obj_WheelPrv1.transform.localScale;
-		T_testscaleposPrv2.y = T_testscalePrv2;
+		T_testscaleposPrv2.y = 0.2f;
 		obj_WheelPrv1.transform.localScale = T_testscaleposPrv2;
 
-		float T_test_9 = obj_WheelPrv1.transform.position.z - 17;
 		Vector3 T_test_10 = obj_WheelPrv1.transform.position;
-		T_test_10.z = T_test_9;
+		T_test_10.z -= 17;
 		obj_WheelPrv1.transform.position = T_test_10;
 
 		//ENFANT DE LA BOULE | WHEEL 3 2EME PRECEDENTE
@@ -1904,44 +1778,36 @@ public class titleScreen : MonoBehaviour {
 		obj_WheelPrv2.transform.parent = obj_WheelPrv1.transform;
 		obj_WheelPrv2.tag = "wheel2_prv2";
 
-		int T_testscaleP = 1;
 		Vector3 T_testscalepositionP = obj_WheelPrv2.transform.localScale;
-		T_testscalepositionP.x = T_testscaleP;
+		T_testscalepositionP.x = 1;
 		obj_WheelPrv2.transform.localScale = T_testscalepositionP;
 
-		int T_testscaleP2 = 1;
 		Vector3 T_testscalepositionP2 = obj_WheelPrv2.transform.localScale;
-		T_testscalepositionP2.y = T_testscaleP2;
+		T_testscalepositionP2.y = 1;
 		obj_WheelPrv2.transform.localScale = T_testscalepositionP2;
 
-		float T_test_109 = obj_WheelPrv2.transform.position.z - 17;
 		Vector3 T_test_198 = obj_WheelPrv2.transform.position;
-		T_test_198.z = T_test_109;
+		T_test_198.z -= 17;
 		obj_WheelPrv2.transform.position = T_test_198;
 
 		obj_Holder = (GameObject) Instantiate(PF_Holder, new Vector3(-14.84f,17.1f,7),Quaternion.Euler(0, 0, 0)); //Coordinate of the prefab in the scene
 		obj_Holder.transform.parent = obj_WheelPrv1.transform;
 		obj_Holder.tag = "Player_Holder_Prv2";
 
-		float T_testscaleHP = 0.4f;
 		Vector3 T_testscalepositionHP = obj_Holder.transform.localScale;
-		T_testscalepositionHP.x = T_testscaleHP;
+		T_testscalepositionHP.x = 0.4f;
 		obj_Holder.transform.localScale = T_testscalepositionHP;
 
-		float T_testscaleHP2 = 0.4f;
 		Vector3 T_testscalepositionHP2 = obj_Holder.transform.localScale;
-		T_testscalepositionHP2.y = T_testscaleHP2;
+		T_testscalepositionHP2.y = 0.4f;
 		obj_Holder.transform.localScale = T_testscalepositionHP2;
 
-		int T_tmp8 = 0;
-
 		Vector3 T_tmpPos8 = obj_Holder.transform.position;
-		T_tmpPos8.z = T_tmp8;
+		T_tmpPos8.z = 0;
 		obj_Holder.transform.position = T_tmpPos8;
 
-		float T_test_7 = obj_Holder.transform.position.z - 16;
 		Vector3 T_test_8 = obj_Holder.transform.position;
-		T_test_8.z = T_test_7;
+		T_test_8.z -= 16;
 		obj_Holder.transform.position = T_test_8;
 
 		//QUATRIEME BOULE SUIVANTE
@@ -1949,19 +1815,16 @@ public class titleScreen : MonoBehaviour {
 		obj_WheelNxt1.transform.parent = canvas_Upperfloor.transform;
 		obj_WheelNxt1.tag = "wheel_nxt";
 
-		float testscaleNxt1 = 0.2f;
 		Vector3 testscaleposNxt1 = obj_WheelNxt1.transform.localScale;
-		testscaleposNxt1.x = testscaleNxt1;
+		testscaleposNxt1.x = 0.2f;
 		obj_WheelNxt1.transform.localScale = testscaleposNxt1;
 
-		float testscaleNxt2 = 0.2f;
 		Vector3 testscaleposNxt2 = obj_WheelNxt1.transform.localScale;
-		testscaleposNxt2.y = testscaleNxt2;
+		testscaleposNxt2.y = 0.2f;
 		obj_WheelNxt1.transform.localScale = testscaleposNxt2;
 
-		float test_Nxt = obj_WheelNxt1.transform.position.z - 17;
 		Vector3 test_Nxt2 = obj_WheelNxt1.transform.position;
-		test_Nxt2.z = test_Nxt;
+		test_Nxt2.z -= 17;
 		obj_WheelNxt1.transform.position = test_Nxt2;
 
 		//ENFANT DE LA BOULE | WHEEL 4 SUIVANTE
@@ -1969,44 +1832,36 @@ public class titleScreen : MonoBehaviour {
 		obj_Wheel2Nxt1.transform.parent = obj_WheelNxt1.transform;
 		obj_Wheel2Nxt1.tag = "wheel2_nxt";
 
-		int testscaleN = 1;
 		Vector3 testscalepositionN = obj_Wheel2Nxt1.transform.localScale;
-		testscalepositionN.x = testscaleN;
+		testscalepositionN.x = 1;
 		obj_Wheel2Nxt1.transform.localScale = testscalepositionN;
 
-		int testscaleN2 = 1;
 		Vector3 testscalepositionN2 = obj_Wheel2Nxt1.transform.localScale;
-		testscalepositionN2.y = testscaleN2;
+		testscalepositionN2.y = 1;
 		obj_Wheel2Nxt1.transform.localScale = testscalepositionN2;
 
-		float test_N9 = obj_Wheel2Nxt1.transform.position.z - 17;
 		Vector3 test_N8 = obj_Wheel2Nxt1.transform.position;
-		test_N8.z = test_N9;
+		test_N8.z -= 17;
 		obj_Wheel2Nxt1.transform.position = test_N8;
 
 		obj_HolderNxt = (GameObject) Instantiate(PF_Holder, new Vector3(8.74f,16.7f,7),Quaternion.Euler(0, 0, 0)); //Coordinate of the prefab in the scene
 		obj_HolderNxt.transform.parent = obj_WheelNxt1.transform;
 		obj_HolderNxt.tag = "Player_HolderNxt";
 
-		float testscaleHN = 0.4f;
 		Vector3 testscalepositionHN = obj_HolderNxt.transform.localScale;
-		testscalepositionHN.x = testscaleHN;
+		testscalepositionHN.x = 0.4f;
 		obj_HolderNxt.transform.localScale = testscalepositionHN;
 
-		float testscaleHN2 = 0.4f;
 		Vector3 testscalepositionHN2 = obj_HolderNxt.transform.localScale;
-		testscalepositionHN2.y = testscaleHN2;
+		testscalepositionHN2.y = 0.4f;
 		obj_HolderNxt.transform.localScale = testscalepositionHN2;
 
-		int tmp8_N = 0;
-
 		Vector3 tmpPos8_N = obj_HolderNxt.transform.position;
-		tmpPos8_N.z = tmp8_N;
+		tmpPos8_N.z = 0;
 		obj_HolderNxt.transform.position = tmpPos8_N;
 
-		float test_N7 = obj_HolderNxt.transform.position.z - 16;
 		Vector3 test_N81 = obj_HolderNxt.transform.position;
-		test_N81.z = test_N7;
+		test_N81.z -= 16;
 		obj_HolderNxt.transform.position = test_N81;
 
 		//CINQUIEME BOULE SUIVANTE
@@ -2014,19 +1869,16 @@ public class titleScreen : MonoBehaviour {
 		obj_WheelNxt1.transform.parent = canvas_Upperfloor.transform;
 		obj_WheelNxt1.tag = "wheel_nxt2";
 
-		float N_testscaleNxt1 = 0.2f;
 		Vector3 N_testscaleposNxt1 = obj_WheelNxt1.transform.localScale;
-		N_testscaleposNxt1.x = N_testscaleNxt1;
+		N_testscaleposNxt1.x = 0.2f;
 		obj_WheelNxt1.transform.localScale = N_testscaleposNxt1;
 
-		float N_testscaleNxt2 = 0.2f;
 		Vector3 N_testscaleposNxt2 = obj_WheelNxt1.transform.localScale;
-		N_testscaleposNxt2.y = N_testscaleNxt2;
+		N_testscaleposNxt2.y = 0.2f;
 		obj_WheelNxt1.transform.localScale = N_testscaleposNxt2;
 
-		float N_test_Nxt = obj_WheelNxt1.transform.position.z - 17;
 		Vector3 N_test_Nxt2 = obj_WheelNxt1.transform.position;
-		N_test_Nxt2.z = N_test_Nxt;
+		N_test_Nxt2.z -= 17;
 		obj_WheelNxt1.transform.position = N_test_Nxt2;
 
 		//ENFANT DE LA BOULE | WHEEL 4 2EME SUIVANTE
@@ -2034,44 +1886,36 @@ public class titleScreen : MonoBehaviour {
 		obj_Wheel2Nxt2.transform.parent = obj_WheelNxt1.transform;
 		obj_Wheel2Nxt2.tag = "wheel2_nxt2";
 
-		int N_testscaleN = 1;
 		Vector3 N_testscalepositionN = obj_Wheel2Nxt2.transform.localScale;
-		N_testscalepositionN.x = N_testscaleN;
+		N_testscalepositionN.x = 1;
 		obj_Wheel2Nxt2.transform.localScale = N_testscalepositionN;
 
-		int N_testscaleN2 = 1;
 		Vector3 N_testscalepositionN2 = obj_Wheel2Nxt2.transform.localScale;
-		N_testscalepositionN2.y = N_testscaleN2;
+		N_testscalepositionN2.y = 1;
 		obj_Wheel2Nxt2.transform.localScale = N_testscalepositionN2;
 
-		float N_test_N9 = obj_Wheel2Nxt2.transform.position.z - 17;
 		Vector3 N_test_N8 = obj_Wheel2Nxt2.transform.position;
-		N_test_N8.z = N_test_N9;
+		N_test_N8.z -= 17;
 		obj_Wheel2Nxt2.transform.position = N_test_N8;
 
 		obj_Holder = (GameObject) Instantiate(PF_Holder, new Vector3(14.84f,16.7f,7),Quaternion.Euler(0, 0, 0)); //Coordinate of the prefab in the scene
 		obj_Holder.transform.parent = obj_WheelNxt1.transform;
 		obj_Holder.tag = "Player_Holder_Nxt2";
 
-		float testscaleHN_F = 0.4f;
 		Vector3 testscalepositionHN_F = obj_Holder.transform.localScale;
-		testscalepositionHN_F.x = testscaleHN_F;
+		testscalepositionHN_F.x = 0.4f;
 		obj_Holder.transform.localScale = testscalepositionHN_F;
 
-		float testscaleHN_F2 = 0.4f;
 		Vector3 testscalepositionHN_F2 = obj_Holder.transform.localScale;
-		testscalepositionHN_F2.y = testscaleHN_F2;
+		testscalepositionHN_F2.y = 0.4f;
 		obj_Holder.transform.localScale = testscalepositionHN_F2;
 
-		int tmp8_N_F = 0;
-
 		Vector3 tmpPos8_N_F = obj_Holder.transform.position;
-		tmpPos8_N_F.z = tmp8_N_F;
+		tmpPos8_N_F.z = 0;
 		obj_Holder.transform.position = tmpPos8_N_F;
 
-		float test_N7_F = obj_Holder.transform.position.z - 16;
 		Vector3 test_N81_F = obj_Holder.transform.position;
-		test_N81_F.z = test_N7_F;
+		test_N81_F.z -= 16;
 		obj_Holder.transform.position = test_N81_F;
 
 		//BOUTON EXIT ===============
@@ -2080,14 +1924,12 @@ public class titleScreen : MonoBehaviour {
 		obj_Exit.transform.parent = canvas_Upperfloor.transform;
 		obj_Exit.tag = "Exit_MenuPlayer";
 
-		int tmp3 = 0;
 		Vector3 tmpPos3 = obj_Exit.transform.position;
-		tmpPos3.z = tmp3;
+		tmpPos3.z = 0;
 		obj_Exit.transform.position = tmpPos3;
 
-		float test_3_9 = obj_Exit.transform.position.z - 18;
 		Vector3 test_4_3 = obj_Exit.transform.position;
-		test_4_3.z = test_3_9;
+		test_4_3.z -= 18;
 		obj_Exit.transform.position = test_4_3;
 
 	}
@@ -2234,20 +2076,17 @@ public class titleScreen : MonoBehaviour {
 		obj_RCounter.transform.parent = canvas_Upperfloor.transform;
 		obj_RCounter.tag = "Tuto_Heart";
 
-		int tmp3 = 1;
 		Vector3 tmpPos3 = obj_RCounter.transform.localScale;
-		tmpPos3.x = tmp3;
+		tmpPos3.x = 1;
 		obj_RCounter.transform.localScale = tmpPos3;
 
-		int tmp2_3 = 1;
 		Vector3 tmpPos2_3 = obj_RCounter.transform.localScale;
-		tmpPos2_3.y = tmp2_3;
+		tmpPos2_3.y = 1;
 		obj_RCounter.transform.localScale = tmpPos2_3;
 
 		// Spawned at z 0, so it ends at -19 and appears in front of the -18 tutorial box.
-		float tmp_3 = obj_RCounter.transform.position.z - 19;
 		Vector3 tmpPos_3 = obj_RCounter.transform.position;
-		tmpPos_3.z = tmp_3;
+		tmpPos_3.z -= 19;
 		obj_RCounter.transform.position = tmpPos_3;
 	}
 
@@ -2269,16 +2108,14 @@ public class titleScreen : MonoBehaviour {
 
 		obj_Back = (GameObject) Instantiate(PF_Tuto, new Vector3(0,(Camera.main.transform.position.y ),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
-		float tmp_1 = obj_Back.transform.position.z - 18;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 18;
 		obj_Back.transform.position = tmpPos_1;
 
 		obj_Zone = (GameObject) Instantiate(PF_TutoZone, new Vector3(0,(Camera.main.transform.position.y ),0), Quaternion.Euler(0, 0, 0));
 		obj_Zone.transform.parent = canvas_Control.transform;
-		float test_1 = obj_Zone.transform.position.z - 18;
 		Vector3 test_2 = obj_Zone.transform.position;
-		test_2.z = test_1;
+		test_2.z -= 18;
 		obj_Zone.transform.position = test_2;
 	}
 
@@ -2302,17 +2139,15 @@ public class titleScreen : MonoBehaviour {
 
 		obj_RCounter = (GameObject) Instantiate(PF_RecepCounter, new Vector3(-7.5f,(Camera.main.transform.position.y + 25),0), Quaternion.Euler(0, 0, 0));
 		obj_RCounter.transform.parent = canvas_Upperfloor.transform;
-		float tmp_9 = obj_RCounter.transform.position.z - 16;
 		Vector3 tmpPos_9 = obj_RCounter.transform.position;
-		tmpPos_9.z = tmp_9;
+		tmpPos_9.z -= 16;
 		obj_RCounter.transform.position = tmpPos_9;
 
 		// Offset by 0.01 in x from the receptacle it overlays. Both end at z -16.
 		obj_HCounter = (GameObject) Instantiate(PF_HeartCounter, new Vector3(-7.51f,(Camera.main.transform.position.y + 25),0), Quaternion.Euler(0, 0, 0));
 		obj_HCounter.transform.parent = canvas_Upperfloor.transform;
-		float test_9 = obj_HCounter.transform.position.z - 16;
 		Vector3 test_10 = obj_HCounter.transform.position;
-		test_10.z = test_9;
+		test_10.z -= 16;
 		obj_HCounter.transform.position = test_10;
 
 	}
@@ -2340,17 +2175,15 @@ public class titleScreen : MonoBehaviour {
 
 		obj_Back2 = (GameObject) Instantiate(PF_ScreenBlack, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
 		obj_Back2.transform.parent = canvas_Upperfloor.transform;
-		float tmp_9 = obj_Back2.transform.position.z - 7;
 		Vector3 tmpPos_9 = obj_Back2.transform.position;
-		tmpPos_9.z = tmp_9;
+		tmpPos_9.z -= 7;
 		obj_Back2.transform.position = tmpPos_9;
 
 		obj_Back = (GameObject) Instantiate(PF_Pause, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_1 = obj_Back.transform.position.z - 16;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 16;
 		obj_Back.transform.position = tmpPos_1;
 
 		obj_Back.transform.localScale = new Vector3(2f,2f,1);
@@ -2359,9 +2192,8 @@ public class titleScreen : MonoBehaviour {
 		// by the same 20, so the two calls must alternate exactly or the hero drifts in z.
 		obj_Back2 = GameObject.FindGameObjectWithTag("Hero");
 		// Example: a hero at z 0 goes to 20 here and returns to 0 in hidePauseBIG.
-		float test_9 = obj_Back2.transform.position.z + 20;
 		Vector3 test_10 = obj_Back2.transform.position;
-		test_10.z = test_9;
+		test_10.z += 20;
 		obj_Back2.transform.position = test_10;
 	}
 
@@ -2377,9 +2209,8 @@ public class titleScreen : MonoBehaviour {
 		Destroy(obj_Back2); 
 
 		obj_Back2 = GameObject.FindGameObjectWithTag("Hero");
-		float test_9 = obj_Back2.transform.position.z - 20;
 		Vector3 test_10 = obj_Back2.transform.position;
-		test_10.z = test_9;
+		test_10.z -= 20;
 		obj_Back2.transform.position = test_10;
 	}
 
@@ -2392,9 +2223,8 @@ public class titleScreen : MonoBehaviour {
 		obj_Back = (GameObject) Instantiate(PF_Pause, new Vector3(13.5f,(Camera.main.transform.position.y + 21),0), Quaternion.Euler(0, 0, 0));
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
-		float tmp_1 = obj_Back.transform.position.z - 16;
 		Vector3 tmpPos_1 = obj_Back.transform.position;
-		tmpPos_1.z = tmp_1;
+		tmpPos_1.z -= 16;
 		obj_Back.transform.position = tmpPos_1;
 	}
 
@@ -2418,15 +2248,13 @@ public class titleScreen : MonoBehaviour {
 
 		// From spawn z 0 this gives -8, the same depth as the retry copy of this background, but
 		// on the upper canvas and keeping the "Image_Title" tag.
-		float tmp = obj_Back.transform.position.z - 8;
 		Vector3 tmpPos = obj_Back.transform.position;
-		tmpPos.z = tmp;
+		tmpPos.z -= 8;
 		obj_Back.transform.position = tmpPos;
 
 		if(obj_Back.transform.position.z == 12){
-			float tmp2 = obj_Back.transform.position.z - 10;
 			Vector3 tmpPos2 = obj_Back.transform.position;
-			tmpPos2.z = tmp2;
+			tmpPos2.z -= 10;
 			obj_Back.transform.position = tmpPos2;
 		}
 	}
@@ -2459,14 +2287,12 @@ public class titleScreen : MonoBehaviour {
 
 		// Parenting keeps world position, so x and y are set again in world space here. This pins
 		// the title to x 0 and to the same camera-relative y.
-		int tmp_X = 0;
 		Vector3 tmpPos_X = obj_Titre.transform.position;
-		tmpPos_X.x = tmp_X;
+		tmpPos_X.x = 0;
 		obj_Titre.transform.position = tmpPos_X;
 
-		float tmp = Camera.main.transform.position.y + 3.230156f;
 		Vector3 tmpPos = obj_Titre.transform.position;
-		tmpPos.y = tmp;
+		tmpPos.y = Camera.main.transform.position.y + 3.230156f;
 		obj_Titre.transform.position = tmpPos;
 	}
 

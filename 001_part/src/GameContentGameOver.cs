@@ -36,11 +36,11 @@ public class GameContentGameOver : MonoBehaviour
 
         // Resetting Arcade Mode
         GlobalGameData.interrupt = 0;
-        // HSset set to 1 means the retry box was shown, so the retry-heart button animation plays
+        // retryBoxShown 1 means the retry box was shown, so the retry-heart button animation plays
         // later on.
-        int HSset = 0;
+        int retryBoxShown = 0;
         GlobalGameData.icon_play_beat = 0;
-        int FlounderCounter = 0;
+        int giftArrived = 0;
         WaitRestartButton = 0;
         GlobalGameData.Menu = 3; // high score menu
         GlobalGameData.MainorRetry = 1; // main menu (at first)
@@ -48,8 +48,6 @@ public class GameContentGameOver : MonoBehaviour
         int highscore = PlayerPrefs.GetInt("highscore"); // current high score
         int Heart_Bank = 0;
         Heart_Bank = PlayerPrefs.GetInt("coeurs");
-        int Heart_Cur = 0;
-        Heart_Cur = PlayerPrefs.GetInt("hearts");
 
         GameObject.FindGameObjectWithTag("Txt1").GetComponent<TextMesh>().text = "";
         GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = "";
@@ -111,7 +109,7 @@ public class GameContentGameOver : MonoBehaviour
         if ((GlobalGameData.scoreNbFloors - (GlobalGameData.scoreNbFloors % 25)) > 0)
         {
             titleScreen.GetComponent<titleScreen>().displayRetryBox();
-            HSset = 1;
+            retryBoxShown = 1;
 
             GameObject TxtRetry = GameObject.FindGameObjectWithTag("Txt1");
             GameObject TxtRetryCout = GameObject.FindGameObjectWithTag("Txt2");
@@ -202,7 +200,6 @@ public class GameContentGameOver : MonoBehaviour
 
         // PUB
         int gamepub = 0;
-        gamepub = 0;
         // The ad box is offered only after more than 4 games. It appears when "pub_press" is 0, or
         // when it is 1 and the stored cooldown time has passed.
         if(GlobalGameData.gamepubcount > 4) {
@@ -247,14 +244,12 @@ public class GameContentGameOver : MonoBehaviour
                         {
                             yield return new WaitForSeconds (0.25f);
                         }
-                        else {new WaitForSeconds (0.25f);}
                         Camera.main.BroadcastMessage("PlaysoundPubBox");
 
                         if (GlobalGameData.RetryorMenu == 0)
                         {
                             yield return new WaitForSeconds (0.25f);
                         }
-                        else {new WaitForSeconds (0.25f);}
                         }
                         // Resets the in-memory game counter from the saved value once the ad box
                         // has been shown.
@@ -268,8 +263,7 @@ public class GameContentGameOver : MonoBehaviour
                         titleScreen.GetComponent<titleScreen>().hideCanvasPub2();
                     }
                 
-        int PubSwitch = 0;
-        PubSwitch = 0;
+        int upperBoxAnimated = 0;
         GameObject TxtPersoCado = GameObject.FindGameObjectWithTag("Txt6");
         if (GlobalGameData.scoreNbCoins >= 100) {
             titleScreen.GetComponent<titleScreen>().displayBoxPerso();
@@ -284,13 +278,13 @@ public class GameContentGameOver : MonoBehaviour
             {   
             GameObject.FindGameObjectWithTag("Box_Perso").GetComponent<Animation>().Play("Anim_Perso", PlayMode.StopAll);
             GameObject.FindGameObjectWithTag("Txt6").GetComponent<Animation>().Play("Anim_PersoTxt", PlayMode.StopAll);
-            PubSwitch = 1;
+            upperBoxAnimated = 1;
             }
         }
         else {
             TxtPersoCado.GetComponent<TextMesh>().text = "";
             titleScreen.GetComponent<titleScreen>().hideBoxPerso();
-            PubSwitch = 0;
+            upperBoxAnimated = 0;
         }
         // IF FIRST GAME WE SET THE GAME COUNT TOMORROW
          if (GlobalGameData.gamecount == 0){
@@ -371,13 +365,12 @@ public class GameContentGameOver : MonoBehaviour
                 SetZ(TxtCadeau.transform, TxtCadeau.transform.position.z - 1);
             }
 
-                long hourdiff = 0;
-                hourdiff = 0;
+                long minutesLeft = 0;
                 // The whole wait in minutes, so a goal 2 hours 5 minutes away shows "125 MIN.".
                 // Only AlarmNumber 5 sets a goal beyond an hour.
-                hourdiff = (long)(timegoal - System.DateTime.Now).TotalMinutes;  
+                minutesLeft = (long)(timegoal - System.DateTime.Now).TotalMinutes;  
 
-                TxtCadeau2.GetComponent<TextMesh>().text = hourdiff + " MIN.";
+                TxtCadeau2.GetComponent<TextMesh>().text = minutesLeft + " MIN.";
                 TxtCadeau2.GetComponent<TextMesh>().characterSize = 0.3f;
                 SetX(TxtCadeau2.transform, -8.53f);
                 SetY(TxtCadeau2.transform, Camera.main.transform.position.y + 11.9f);
@@ -393,7 +386,7 @@ public class GameContentGameOver : MonoBehaviour
                 GameObject.FindGameObjectWithTag("Box_Cado").GetComponent<Animation>().Play("Anim_Cado", PlayMode.StopAll);
                 GameObject.FindGameObjectWithTag("Txt4").GetComponent<Animation>().Play("Anim_CadoTxt", PlayMode.StopAll);
                 GameObject.FindGameObjectWithTag("Txt5").GetComponent<Animation>().Play("Anim_CadoTxt2", PlayMode.StopAll);
-                PubSwitch = 1;
+                upperBoxAnimated = 1;
                 }
         }
         else {
@@ -408,7 +401,7 @@ public class GameContentGameOver : MonoBehaviour
             TxtCadeau.GetComponent<TextMesh>().offsetZ = 2.99f;
 
             // Flags the gift box for its second opening animation further down.
-            FlounderCounter = 1;
+            giftArrived = 1;
             
             while (TxtCadeau.transform.position.z > 2) {
                     SetZ(TxtCadeau.transform, TxtCadeau.transform.position.z - 1);
@@ -419,7 +412,7 @@ public class GameContentGameOver : MonoBehaviour
                 GameObject.FindGameObjectWithTag("Box_Cado").GetComponent<Animation>().Play("Anim_Cado", PlayMode.StopAll);
                 GameObject.FindGameObjectWithTag("Txt4").GetComponent<Animation>().Play("Anim_CadoTxt", PlayMode.StopAll);
                 GameObject.FindGameObjectWithTag("Box_CadoBox").GetComponent<Animation>().Play("Anim_CadoBox1", PlayMode.StopAll);
-                PubSwitch = 1;
+                upperBoxAnimated = 1;
                 }
         }
 
@@ -427,42 +420,38 @@ public class GameContentGameOver : MonoBehaviour
 
                 
 
-        if (PubSwitch == 1) {
+        if (upperBoxAnimated == 1) {
                 //CLICK SOUND
                     if (GlobalGameData.RetryorMenu == 0)
                     {
                         yield return new WaitForSeconds (0.25f);
                     }
-                    else {new WaitForSeconds (0.25f);}
                 Camera.main.BroadcastMessage("PlaysoundUpperBox");
             }
 
         //BUTTON
-        if (HSset == 1) {
+        if (retryBoxShown == 1) {
                 if (GlobalGameData.RetryorMenu == 0)
                 {
                     yield return new WaitForSeconds (0.5f);
                 }
-                else {new WaitForSeconds (0.5f);}
             GameObject Button_Retry_Coeur = GameObject.FindGameObjectWithTag("Button_Retry_Coeur");
             Button_Retry_Coeur.GetComponent<Animation>().Play("Anim_RetryHeart", PlayMode.StopAll);
-            HSset = 0;
+            retryBoxShown = 0;
         }
 
         //MANNE
-        if (FlounderCounter == 1) {
+        if (giftArrived == 1) {
                 if (GlobalGameData.RetryorMenu == 0)
                     {
                         yield return new WaitForSeconds (0.7f);
                     }
-                    else {new WaitForSeconds (0.7f);}
                     GameObject.FindGameObjectWithTag("Box_CadoBox").GetComponent<Animation>().Play("Anim_CadoBox2", PlayMode.StopAll);
-                    FlounderCounter = 0;
+                    giftArrived = 0;
                      if (GlobalGameData.RetryorMenu == 0)
                         {
                             yield return new WaitForSeconds (0.1f);
                         }
-                        else {new WaitForSeconds (0.1f);}
             }
 
             // WAITING FOR RESTART BUTTON
@@ -515,7 +504,7 @@ public class GameContentGameOver : MonoBehaviour
                             // hearts. A count with no matching texture gives a null load and
                             // breaks Sprite.Create.
                             Hearts_Image = (Texture)Resources.Load("GFX/Coeurs/coeur"+Heart_Bank); 
-                            spriteHearts = Sprite.Create(((Texture2D) Hearts_Image), new Rect((float)0,(float)0,(float)512,(float)111), new Vector2(0.5f,0.5f) );
+                            spriteHearts = Sprite.Create(((Texture2D) Hearts_Image), new Rect(0,0,512,111), new Vector2(0.5f,0.5f) );
                                         
                             GameObject Heart_HUD = GameObject.FindGameObjectWithTag("Heart_Counter");
                             Heart_HUD.GetComponent<UnityEngine.UI.Image>().sprite = spriteHearts;
@@ -552,7 +541,7 @@ public class GameContentGameOver : MonoBehaviour
                             // gives a 0.1 s blank followed by a fade-in.
                             GameObject.FindGameObjectWithTag("Fond_Retry").GetComponent<UnityEngine.UI.Image>().CrossFadeColor(colorToFadeTo, 0.001f, true, true);
                                 yield return new WaitForSeconds(0.1f);
-                            colorToFadeTo = new Color( (float)0.85, (float)0.95555, 1, 1f);
+                            colorToFadeTo = new Color( 0.85f, 0.95555f, 1, 1f);
                             
                             GameObject.FindGameObjectWithTag("Fond_Retry").GetComponent<UnityEngine.UI.Image>().CrossFadeColor(colorToFadeTo, 0.2f, true, true);
                                 yield return new WaitForSeconds(0.2f);
@@ -607,10 +596,10 @@ public class GameContentGameOver : MonoBehaviour
 
                 titleScreen.GetComponent<titleScreen>().displayRetry_Screen();
 
-                Color colorToFadeTo = new Color( (float)1, (float)1, (float)1, (float)0 );
+                Color colorToFadeTo = new Color( 1, 1, 1, 0 );
                 GameObject.FindGameObjectWithTag("Fond_Retry").GetComponent<UnityEngine.UI.Image>().CrossFadeColor(colorToFadeTo, 0.001f, true, true);
 		        	yield return new WaitForSeconds (0.1f);
-                colorToFadeTo = new Color( (float)0.85, (float)0.95555, 1, 1f);
+                colorToFadeTo = new Color( 0.85f, 0.95555f, 1, 1f);
                 GameObject.FindGameObjectWithTag("Fond_Retry").GetComponent<UnityEngine.UI.Image>().CrossFadeColor(colorToFadeTo, 0.4f, true, true);
                     yield return new WaitForSeconds (0.4f);
 
@@ -723,10 +712,10 @@ public class GameContentGameOver : MonoBehaviour
                                 titleScreen.GetComponent<titleScreen>().hideCadeauBox();
                                 titleScreen.GetComponent<titleScreen>().hideBoxPerso();
 
-        GameObject TxtPublicGet = GameObject.FindGameObjectWithTag("Txt5");
-        GameObject TxtPublic = GameObject.FindGameObjectWithTag("Txt6");
-        TxtPublicGet.GetComponent<TextMesh>().text = "";
-        TxtPublic.GetComponent<TextMesh>().text = "";
+        GameObject TxtCadeau2 = GameObject.FindGameObjectWithTag("Txt5");
+        GameObject TxtPersoCado = GameObject.FindGameObjectWithTag("Txt6");
+        TxtCadeau2.GetComponent<TextMesh>().text = "";
+        TxtPersoCado.GetComponent<TextMesh>().text = "";
         Camera.main.BroadcastMessage("Play_SoundIN");
         
         GameObject TxtTwitter = GameObject.FindGameObjectWithTag("Txt1");
@@ -812,14 +801,14 @@ public class GameContentGameOver : MonoBehaviour
                 // Refreshes the receptacle and heart HUD sprites from the saved counts, for
                 // example "recep2" and "coeur3". These must exist under Resources at GFX/Coeurs.
                 Hearts_Image = (Texture)Resources.Load("GFX/Coeurs/recep"+Heart_Cur); 
-                spriteHearts = Sprite.Create(((Texture2D) Hearts_Image), new Rect((float)0,(float)0,(float)512,(float)111), new Vector2(0.5f,0.5f) );
+                spriteHearts = Sprite.Create(((Texture2D) Hearts_Image), new Rect(0,0,512,111), new Vector2(0.5f,0.5f) );
                                         
                             GameObject Recep_HUD = GameObject.FindGameObjectWithTag("Recep_Counter");
                             Recep_HUD.GetComponent<UnityEngine.UI.Image>().sprite = spriteHearts;
                             
                 spriteHearts = new Sprite();
                 Hearts_Image = (Texture)Resources.Load("GFX/Coeurs/coeur"+Heart_Bank); 
-                spriteHearts = Sprite.Create(((Texture2D) Hearts_Image), new Rect((float)0,(float)0,(float)512,(float)111), new Vector2(0.5f,0.5f) );
+                spriteHearts = Sprite.Create(((Texture2D) Hearts_Image), new Rect(0,0,512,111), new Vector2(0.5f,0.5f) );
                                         
                             GameObject Heart_HUD = GameObject.FindGameObjectWithTag("Heart_Counter");
                             Heart_HUD.GetComponent<UnityEngine.UI.Image>().sprite = spriteHearts;

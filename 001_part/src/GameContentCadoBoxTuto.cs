@@ -33,12 +33,12 @@ public virtual void CadeauBox()
 	canvasUpperfloor.GetComponent<titleScreen>().hideBoxPerso();
 	canvasUpperfloor.GetComponent<titleScreen>().hideStartControl();
 	canvasUpperfloor.GetComponent<titleScreen>().displayCanvasBox();
-	((TextMesh)GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))).text = "";
-	((TextMesh)GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))).text = "";
-	((TextMesh)GameObject.FindGameObjectWithTag("Txt3").GetComponent(typeof(TextMesh))).text = "";
-	((TextMesh)GameObject.FindGameObjectWithTag("Txt4").GetComponent(typeof(TextMesh))).text = "";
-	((TextMesh)GameObject.FindGameObjectWithTag("Txt5").GetComponent(typeof(TextMesh))).text = "";
-	((TextMesh)GameObject.FindGameObjectWithTag("Txt6").GetComponent(typeof(TextMesh))).text = "";
+	GameObject.FindGameObjectWithTag("Txt1").GetComponent<TextMesh>().text = "";
+	GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = "";
+	GameObject.FindGameObjectWithTag("Txt3").GetComponent<TextMesh>().text = "";
+	GameObject.FindGameObjectWithTag("Txt4").GetComponent<TextMesh>().text = "";
+	GameObject.FindGameObjectWithTag("Txt5").GetComponent<TextMesh>().text = "";
+	GameObject.FindGameObjectWithTag("Txt6").GetComponent<TextMesh>().text = "";
 	
 	// The game counter is zeroed both in memory and in PlayerPrefs, so the two stay in step.
 	GlobalGameData.gamecount = 0;
@@ -77,7 +77,7 @@ public virtual IEnumerator  BoxC (){
 		
 		GameObject Coin3 = GameObject.FindGameObjectWithTag("Anim_Coin3");
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-		titleScreen.GetComponent<global::titleScreen>().hideStartControl();
+		titleScreen.GetComponent<titleScreen>().hideStartControl();
 		
 		spriteHearts = new Sprite();
 		Hearts_Image = (Texture)Resources.Load("GFX/box2");
@@ -203,7 +203,7 @@ public virtual IEnumerator  BoxC (){
 		GlobalGameData.RetryorMenu = 1; 
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
 		
-		titleScreen.GetComponent<global::titleScreen>().hideCanvasBox();
+		titleScreen.GetComponent<titleScreen>().hideCanvasBox();
 		
 		Destroy(PF_coin0);
 		Destroy(PF_coin1);
@@ -247,7 +247,7 @@ public virtual IEnumerator  BoxB (){
 		
 		GameObject Coin2 = GameObject.FindGameObjectWithTag("Anim_Coin2");
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-		titleScreen.GetComponent<global::titleScreen>().hideStartControl();
+		titleScreen.GetComponent<titleScreen>().hideStartControl();
 		
 		
 		spriteHearts = new Sprite();
@@ -357,9 +357,9 @@ public virtual IEnumerator  BoxB (){
 		yield return new WaitForSeconds (1.5f);
 		GlobalGameData.RetryorMenu = 1; 
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-		titleScreen.GetComponent<global::titleScreen>().hideMenuRetry ();
+		titleScreen.GetComponent<titleScreen>().hideMenuRetry ();
 		
-		titleScreen.GetComponent<global::titleScreen>().hideCanvasBox();
+		titleScreen.GetComponent<titleScreen>().hideCanvasBox();
 		
 		Destroy(PF_coin0);
 		Destroy(PF_coin1);
@@ -401,7 +401,7 @@ public virtual IEnumerator  BoxA (){
 		
 		GameObject Coin1 = GameObject.FindGameObjectWithTag("Anim_Coin1");
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-		titleScreen.GetComponent<global::titleScreen>().hideStartControl();
+		titleScreen.GetComponent<titleScreen>().hideStartControl();
 		
 		spriteHearts = new Sprite();
 		Hearts_Image = (Texture)Resources.Load("GFX/box2");
@@ -516,8 +516,8 @@ public virtual IEnumerator  BoxA (){
 		Destroy(PF_coin4);
 		Destroy(PF_coin5);
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-		titleScreen.GetComponent<global::titleScreen>().hideMenuRetry ();
-		titleScreen.GetComponent<global::titleScreen>().hideCanvasBox();
+		titleScreen.GetComponent<titleScreen>().hideMenuRetry ();
+		titleScreen.GetComponent<titleScreen>().hideCanvasBox();
 		Destroy(PF_coin0);
 		Destroy(PF_coin1);
 		Destroy(PF_coin2);
@@ -548,7 +548,7 @@ public virtual IEnumerator  raiseCoin2 ( int  goal  ){
 		else
 			GlobalGameData.scoreNbCoins++;
 		
-		((TextMesh) GameObject.FindGameObjectWithTag("Score_Nb_Coins").GetComponent(typeof(TextMesh))).text = GlobalGameData.scoreNbCoins.ToString();
+		GameObject.FindGameObjectWithTag("Score_Nb_Coins").GetComponent<TextMesh>().text = GlobalGameData.scoreNbCoins.ToString();
 		
 		// WaitForSeconds runs on scaled time, so the count-up pauses whenever Time.timeScale is 0.
 		yield return new WaitForSeconds(0.05f);
@@ -602,7 +602,7 @@ public virtual IEnumerator  Tuto (){
 		yield return new WaitForSeconds (0.2f);
 		Time.timeScale = 0;
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-		titleScreen.GetComponent<global::titleScreen>().displayTuto();
+		titleScreen.GetComponent<titleScreen>().displayTuto();
 		GlobalGameData.interrupt = 0;
 	}
 	
@@ -613,7 +613,7 @@ public virtual IEnumerator  Tuto (){
 		Hearts_Image = (Texture)Resources.Load("GFX/Coeurs/tuto3");
 		spriteHearts = Sprite.Create((Texture2D)Hearts_Image, new Rect(0, 0, 492, 246), new Vector2(0.5f, 0.5f));
 		buttonTuto.GetComponent<Image>().sprite = spriteHearts;
-		titleScreen.GetComponent<global::titleScreen>().displayTutoHeart();
+		titleScreen.GetComponent<titleScreen>().displayTutoHeart();
 		GlobalGameData.interrupt = 0;
 	}
 	if(tuto_step == 2)
@@ -640,7 +640,7 @@ public virtual IEnumerator  Tuto (){
 	if(tuto_step == 3)
 	{
 		GlobalGameData.interrupt = 1;
-		titleScreen.GetComponent<global::titleScreen>().hideTuto();
+		titleScreen.GetComponent<titleScreen>().hideTuto();
 		GlobalGameData.interrupt = 0;
 		Time.timeScale = GlobalGameData.timeScale;
 		
@@ -663,7 +663,7 @@ public virtual IEnumerator  Tuto (){
 		Recep_Counter.GetComponent<Image>().sprite = spriteHearts;
 		
 		
-		titleScreen.GetComponent<global::titleScreen>().hideTutoHeart();
+		titleScreen.GetComponent<titleScreen>().hideTutoHeart();
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
 		Vector3 heroPositionBack = heroObjectTuto.transform.position;
 		heroPositionBack.z = heroObjectTuto.transform.position.z-12;

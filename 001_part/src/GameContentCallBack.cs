@@ -44,9 +44,9 @@ public class GameContentCallBack:MonoBehaviour {
 			GameObject Txt2 = GameObject.FindGameObjectWithTag ("Txt2");
 			canvas_Upperfloorcon.GetComponent<titleScreen>().hideOrderProcess();
 			canvas_Upperfloorcon.GetComponent<titleScreen>().displayMessageBox();
-			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="Order Failed";
+			Txt2.GetComponent<TextMesh>().text="Order Failed";
 			// The message is moved to the camera's height so it shows in the current view.
-			Vector3 temp3 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp3.y=Camera.main.transform.position.y;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp3;
+			Vector3 temp3 = Txt2.transform.position;temp3.y=Camera.main.transform.position.y;Txt2.transform.position=temp3;
 			// Clearing PF_Connectnbr makes a second failure callback for the same order do
 			// nothing.
 			GlobalGameData.PF_Connectnbr=0;UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
@@ -112,8 +112,8 @@ public class GameContentCallBack:MonoBehaviour {
 			canvas_Upperfloorcon = GameObject.FindGameObjectWithTag ("CanvasUpperfloor");
 			canvas_Upperfloorcon.GetComponent<titleScreen>().hideOrderProcess();
 			canvas_Upperfloorcon.GetComponent<titleScreen>().displayMessageBox();
-			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="Order Cancelled";
-			Vector3 temp3 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp3.y=Camera.main.transform.position.y;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp3;
+			Txt2.GetComponent<TextMesh>().text="Order Cancelled";
+			Vector3 temp3 = Txt2.transform.position;temp3.y=Camera.main.transform.position.y;Txt2.transform.position=temp3;
 			GlobalGameData.PF_Connectnbr=0;UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
 		}}
 	/// <summary>
@@ -149,8 +149,8 @@ public class GameContentCallBack:MonoBehaviour {
 		}
 		canvas_Upperfloorcon = GameObject.FindGameObjectWithTag ("CanvasUpperfloor");//title screen
 		canvas_Upperfloorcon.GetComponent<titleScreen>().hideOrderProcess();
-		GameObject Txt2 = GameObject.FindGameObjectWithTag ("Txt2");((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="";
-		GameObject Txt3 = GameObject.FindGameObjectWithTag ("Txt3");((TextMesh)Txt3.GetComponent(typeof(TextMesh))).text="";
+		GameObject Txt2 = GameObject.FindGameObjectWithTag ("Txt2");Txt2.GetComponent<TextMesh>().text="";
+		GameObject Txt3 = GameObject.FindGameObjectWithTag ("Txt3");Txt3.GetComponent<TextMesh>().text="";
 		// PF_Connectnbr, BuyHeart_interrupt and the callback object are reset only for slots 11 to
 		// 14. The exit button below is shown whatever the slot.
 		if(GlobalGameData.PF_Connectnbr==14||GlobalGameData.PF_Connectnbr==11||GlobalGameData.PF_Connectnbr==12||GlobalGameData.PF_Connectnbr==13)
@@ -174,8 +174,8 @@ public class GameContentCallBack:MonoBehaviour {
 			tempSpriteTUTU = new Sprite ();
 			tempSpriteTex = (Texture)Resources.Load ("GFX/Coeurs/recep"+coeur);
 			tempSpriteTUTU = Sprite.Create ((Texture2D)tempSpriteTex, new Rect (0, 0, 512, 111), new Vector2 (0.5f, 0.5f));
-			Txt2 = GameObject.FindGameObjectWithTag ("Txt1");((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="You bought all receptacles!";
-			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).characterSize=0.2f;Vector3 temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.x=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.y=Camera.main.transform.position.y+10.3f;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=2;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.localScale = new Vector3(0.4f,0.4f,1.0f);((TextMesh)Txt2.GetComponent(typeof(TextMesh))).offsetZ = 0f;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=-18;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;canvas_Upperfloorcon.GetComponent<titleScreen>().hideHeart_Prices();GlobalGameData.PF_Connectnbr=0;GlobalGameData.BuyHeart_interrupt = 0;UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
+			GameObject Txt1 = GameObject.FindGameObjectWithTag ("Txt1");Txt1.GetComponent<TextMesh>().text="You bought all receptacles!";
+			Txt1.GetComponent<TextMesh>().characterSize=0.2f;Vector3 temp0 = Txt1.transform.position;temp0.x=0;Txt1.transform.position=temp0;temp0 = Txt1.transform.position;temp0.y=Camera.main.transform.position.y+10.3f;Txt1.transform.position=temp0;temp0 = Txt1.transform.position;temp0.z=2;Txt1.transform.position=temp0;Txt1.transform.localScale = new Vector3(0.4f,0.4f,1.0f);Txt1.GetComponent<TextMesh>().offsetZ = 0f;temp0 = Txt1.transform.position;temp0.z=0;Txt1.transform.position=temp0;temp0 = Txt1.transform.position;temp0.z=-18;Txt1.transform.position=temp0;canvas_Upperfloorcon.GetComponent<titleScreen>().hideHeart_Prices();GlobalGameData.PF_Connectnbr=0;GlobalGameData.BuyHeart_interrupt = 0;UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
 		}
 		canvas_Upperfloorcon.GetComponent<titleScreen>().displayBuy_ExitButton();
 	}
@@ -225,8 +225,8 @@ public class GameContentCallBack:MonoBehaviour {
 		if(coeur<5)
 		{
 			GameObject Txt2 = GameObject.FindGameObjectWithTag ("Txt2");
-			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="+1";
-			Vector3 temp3 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp3.y=Camera.main.transform.position.y-7;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp3;}
+			Txt2.GetComponent<TextMesh>().text="+1";
+			Vector3 temp3 = Txt2.transform.position;temp3.y=Camera.main.transform.position.y-7;Txt2.transform.position=temp3;}
 		Sprite tempSpriteTUTU=null;
 		Texture tempSpriteTex=null;
 		int valueprix;
@@ -249,7 +249,7 @@ public class GameContentCallBack:MonoBehaviour {
 			// hearts becomes 4, valueprix is 1, and GFX/prix1 is loaded. Going from 4 to 5 gives
 			// 0, and the full block below then runs in the same call.
 			valueprix=5-coeur;
-			((TextMesh)Txt3.GetComponent(typeof(TextMesh))).text="+"+valueprix;
+			Txt3.GetComponent<TextMesh>().text="+"+valueprix;
 			tempSpriteTUTU = new Sprite ();
 			tempSpriteTex = (Texture)Resources.Load ("GFX/prix"+valueprix);
 			// The price texture must be at least 123x60 and the counter textures at least 512x111,
@@ -261,13 +261,13 @@ public class GameContentCallBack:MonoBehaviour {
 		// and clears Txt2 and Txt3.
 		if(coeur==5)
 		{
-			GameObject Txt2 = GameObject.FindGameObjectWithTag ("Txt1");((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="You bought \n all receptacles!";
-			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).characterSize=0.2f;Vector3 temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.x=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.y=Camera.main.transform.position.y+10.3f;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=2;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.localScale = new Vector3(0.4f,0.4f,1.0f);((TextMesh)Txt2.GetComponent(typeof(TextMesh))).offsetZ = 0f;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=0;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;temp0 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp0.z=-18;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp0;tempSpriteTUTU = new Sprite ();tempSpriteTex = (Texture)Resources.Load ("GFX/Coeurs/recep5");
+			GameObject Txt1 = GameObject.FindGameObjectWithTag ("Txt1");Txt1.GetComponent<TextMesh>().text="You bought \n all receptacles!";
+			Txt1.GetComponent<TextMesh>().characterSize=0.2f;Vector3 temp0 = Txt1.transform.position;temp0.x=0;Txt1.transform.position=temp0;temp0 = Txt1.transform.position;temp0.y=Camera.main.transform.position.y+10.3f;Txt1.transform.position=temp0;temp0 = Txt1.transform.position;temp0.z=2;Txt1.transform.position=temp0;Txt1.transform.localScale = new Vector3(0.4f,0.4f,1.0f);Txt1.GetComponent<TextMesh>().offsetZ = 0f;temp0 = Txt1.transform.position;temp0.z=0;Txt1.transform.position=temp0;temp0 = Txt1.transform.position;temp0.z=-18;Txt1.transform.position=temp0;tempSpriteTUTU = new Sprite ();tempSpriteTex = (Texture)Resources.Load ("GFX/Coeurs/recep5");
 			tempSpriteTUTU = Sprite.Create ((Texture2D)tempSpriteTex, new Rect (0, 0, 512, 111), new Vector2 (0.5f, 0.5f));
 			Recep_Counter2.GetComponent<UnityEngine.UI.Image> ().sprite = tempSpriteTUTU;
 			canvas_Upperfloorcon.GetComponent<titleScreen>().hideHeart_Prices();
-			GameObject Txt2b = GameObject.FindGameObjectWithTag ("Txt2");((TextMesh)Txt2b.GetComponent(typeof(TextMesh))).text="";
-			GameObject Txt3b = GameObject.FindGameObjectWithTag ("Txt3");((TextMesh)Txt3b.GetComponent(typeof(TextMesh))).text="";
+			GameObject Txt2b = GameObject.FindGameObjectWithTag ("Txt2");Txt2b.GetComponent<TextMesh>().text="";
+			GameObject Txt3b = GameObject.FindGameObjectWithTag ("Txt3");Txt3b.GetComponent<TextMesh>().text="";
 		}
 		canvas_Upperfloorcon.GetComponent<titleScreen>().displayBuy_ExitButton();
 		GlobalGameData.BuyHeart_interrupt = 0;
@@ -282,7 +282,7 @@ public class GameContentCallBack:MonoBehaviour {
 		UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("MsgBox"));
 		canvas_Upperfloorcon = GameObject.FindGameObjectWithTag ("CanvasUpperfloor");
 		canvas_Upperfloorcon.GetComponent<titleScreen>().displayMessageBoxRestore();
-		GameObject Txt1 = GameObject.FindGameObjectWithTag ("Txt1");((TextMesh)Txt1.GetComponent(typeof(TextMesh))).text=("Restoration Failed !");
+		GameObject Txt1 = GameObject.FindGameObjectWithTag ("Txt1");Txt1.GetComponent<TextMesh>().text=("Restoration Failed !");
 		UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
 	}
 	public virtual void RestoreEnd () {
@@ -291,7 +291,7 @@ public class GameContentCallBack:MonoBehaviour {
 		GameObject canvas_Upperfloorcon = null;
 		canvas_Upperfloorcon = GameObject.FindGameObjectWithTag ("CanvasUpperfloor");
 		canvas_Upperfloorcon.GetComponent<titleScreen>().displayMessageBoxRestore();
-		GameObject Txt1 = GameObject.FindGameObjectWithTag ("Txt1");((TextMesh)Txt1.GetComponent(typeof(TextMesh))).text=("Restoration Ended");
+		GameObject Txt1 = GameObject.FindGameObjectWithTag ("Txt1");Txt1.GetComponent<TextMesh>().text=("Restoration Ended");
 		UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
 	}
 	/// <summary>
@@ -371,8 +371,8 @@ public class GameContentCallBack:MonoBehaviour {
 			canvas_Upperfloorcon.GetComponent<titleScreen>().hideOrderProcess();
 			canvas_Upperfloorcon.GetComponent<titleScreen>().displayMessageBox();
 			GameObject Txt2 = GameObject.FindGameObjectWithTag ("Txt2");
-			((TextMesh)Txt2.GetComponent(typeof(TextMesh))).text="Network Error";
-			Vector3 temp3 = ((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position;temp3.y=Camera.main.transform.position.y;((TextMesh)Txt2.GetComponent(typeof(TextMesh))).transform.position=temp3;
+			Txt2.GetComponent<TextMesh>().text="Network Error";
+			Vector3 temp3 = Txt2.transform.position;temp3.y=Camera.main.transform.position.y;Txt2.transform.position=temp3;
 			GlobalGameData.PF_Connectnbr=0;
 			GlobalGameData.IconPlayTest=1;
 			UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
@@ -389,7 +389,7 @@ public class GameContentCallBack:MonoBehaviour {
 		GlobalGameData.icon_play_beat = 0;
 		GlobalGameData.interrupt = 1;
 		GameObject Txt3 = GameObject.FindGameObjectWithTag ("Txt3");
-		((TextMesh)Txt3.GetComponent(typeof(TextMesh))).text="";
+		Txt3.GetComponent<TextMesh>().text="";
 		UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("PF_MenuCallBack"));
 	}
 	/// <summary>
@@ -401,9 +401,9 @@ public class GameContentCallBack:MonoBehaviour {
 		UnityEngine.Object.Destroy (GameObject.FindGameObjectWithTag ("Ads"));
 		canvas_Upperfloorcon.GetComponent<titleScreen>().displayMsgNetwork();
 		GameObject Txt3 = GameObject.FindGameObjectWithTag ("Txt3");
-		((TextMesh)Txt3.GetComponent(typeof(TextMesh))).text="Network Error";
+		Txt3.GetComponent<TextMesh>().text="Network Error";
 		// Only x is reset to 0. y keeps whatever position Txt3 had before.
-		Vector3 temp3 = ((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position;temp3.x=0;((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position=temp3;
+		Vector3 temp3 = Txt3.transform.position;temp3.x=0;Txt3.transform.position=temp3;
 		GlobalGameData.IconPlayTest=1;
 		canvas_Upperfloorcon.GetComponent<titleScreen>().hideCanvasPub();
 		GameObject Piece_Pub = null;
@@ -492,8 +492,8 @@ public class GameContentCallBack:MonoBehaviour {
 		GlobalGameData.IconPlayTest=1;
 		canvas_Upperfloorcon.GetComponent<titleScreen>().hideCanvasPub();
 		GameObject Txt3 = GameObject.FindGameObjectWithTag ("Txt3");
-		((TextMesh)Txt3.GetComponent(typeof(TextMesh))).text="You earned 20     !";
-		Vector3 temp3 = ((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position;temp3.x=((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position.x+3;((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position=temp3;temp3 = ((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position;temp3.y=((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position.y-1;((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position=temp3;
+		Txt3.GetComponent<TextMesh>().text="You earned 20     !";
+		Vector3 temp3 = Txt3.transform.position;temp3.x=Txt3.transform.position.x+3;Txt3.transform.position=temp3;temp3 = Txt3.transform.position;temp3.y=Txt3.transform.position.y-1;Txt3.transform.position=temp3;
 		GameObject Piece_Pub = null;
 		Piece_Pub = GameObject.FindGameObjectWithTag ("Piece_Pub");
 		Vector3 temp2 = Piece_Pub.transform.position;temp2.x=Piece_Pub.transform.position.x+6;Piece_Pub.transform.position=temp2;temp2 = Piece_Pub.transform.position;temp2.y=Piece_Pub.transform.position.y-0.7f;Piece_Pub.transform.position=temp2;
@@ -505,10 +505,10 @@ public class GameContentCallBack:MonoBehaviour {
 		Piece_Pub = GameObject.FindGameObjectWithTag ("Piece_Pub");
 		UnityEngine.Object.Destroy (Piece_Pub);
 		GameObject Txt3 = GameObject.FindGameObjectWithTag ("Txt3");
-		((TextMesh)Txt3.GetComponent(typeof(TextMesh))).text="Add Failed";
-		Vector3 temp3 = ((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position;temp3.x=0;((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position=temp3;
+		Txt3.GetComponent<TextMesh>().text="Add Failed";
+		Vector3 temp3 = Txt3.transform.position;temp3.x=0;Txt3.transform.position=temp3;
 		// The failure text is placed 2 units above the camera's y position.
-		float temp = Camera.main.transform.position.y+2;temp3 = ((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position;temp3.y=temp;((TextMesh)Txt3.GetComponent(typeof(TextMesh))).transform.position=temp3;
+		float temp = Camera.main.transform.position.y+2;temp3 = Txt3.transform.position;temp3.y=temp;Txt3.transform.position=temp3;
 		// The ad counter is set to 4 both in memory (gamepubcount) and in PlayerPrefs (gamepubnbr),
 		// so it holds after a restart too.
 		GlobalGameData.gamepubcount = 4;
@@ -528,7 +528,7 @@ public class GameContentCallBack:MonoBehaviour {
 		{
 			// Score_Nb_Coins is looked up again on every tick, so the text object must exist
 			// throughout the count.
-			if(goal-GlobalGameData.scoreNbCoins>10){GlobalGameData.scoreNbCoins=GlobalGameData.scoreNbCoins+2;}else{GlobalGameData.scoreNbCoins=GlobalGameData.scoreNbCoins+1;}((TextMesh)GameObject.FindGameObjectWithTag ("Score_Nb_Coins").GetComponent(typeof(TextMesh))).text=(GlobalGameData.scoreNbCoins+"");yield return new WaitForSeconds(0.05f);
+			if(goal-GlobalGameData.scoreNbCoins>10){GlobalGameData.scoreNbCoins=GlobalGameData.scoreNbCoins+2;}else{GlobalGameData.scoreNbCoins=GlobalGameData.scoreNbCoins+1;}GameObject.FindGameObjectWithTag ("Score_Nb_Coins").GetComponent<TextMesh>().text=(GlobalGameData.scoreNbCoins+"");yield return new WaitForSeconds(0.05f);
 		}
 		yield return null;
 

@@ -109,27 +109,27 @@ public class GameContentElevator : MonoBehaviour {
 
 		//Display Hearts 
 
-		int nb_Life;
-		int nb_Cash;
+		int Receptacle_Bank;
+		int Heart_Bank;
 
-		// The key "coeurs" is read into nb_Cash and drives the coeur sprite, while "hearts" drives
+		// The key "coeurs" is read into Heart_Bank and drives the coeur sprite, while "hearts" drives
 		// the recep sprite. Each value picks a sprite by number, so a value with no matching file
 		// gives a null texture.
-		nb_Cash = PlayerPrefs.GetInt("coeurs");
-		nb_Life = PlayerPrefs.GetInt("hearts");
+		Heart_Bank = PlayerPrefs.GetInt("coeurs");
+		Receptacle_Bank = PlayerPrefs.GetInt("hearts");
 
 		sprite = new Sprite();
-		img = Resources.Load("GFX/Coeurs/recep" + nb_Life) as Texture;
+		img = Resources.Load("GFX/Coeurs/recep" + Receptacle_Bank) as Texture;
 		// The 512x111 rect assumes every counter sprite file is exactly that size.
 		sprite = Sprite.Create(img as Texture2D, new Rect(0, 0, 512, 111), new Vector2(0.5f,0.5f));
 		GameObject Object_recep = GameObject.FindGameObjectWithTag("Recep_Counter");
 		Object_recep.GetComponent<UnityEngine.UI.Image>().sprite = sprite;
 
 		sprite = new Sprite();
-		img = Resources.Load("GFX/Coeurs/coeur" + nb_Cash) as Texture;
+		img = Resources.Load("GFX/Coeurs/coeur" + Heart_Bank) as Texture;
 		sprite = Sprite.Create(img as Texture2D, new Rect(0, 0, 512, 111), new Vector2(0.5f,0.5f));
-		GameObject Object_2 = GameObject.FindGameObjectWithTag("Heart_Counter");
-		Object_2.GetComponent<UnityEngine.UI.Image>().sprite = sprite;
+		GameObject Object_heart = GameObject.FindGameObjectWithTag("Heart_Counter");
+		Object_heart.GetComponent<UnityEngine.UI.Image>().sprite = sprite;
 
 
 
@@ -139,11 +139,11 @@ public class GameContentElevator : MonoBehaviour {
 
 		GlobalGameData.Menu = 3;
 
-		GameObject anim_main = null;
-		anim_main = GameObject.FindGameObjectWithTag("PF_MenuGameOver");
+		GameObject menuGameOver = null;
+		menuGameOver = GameObject.FindGameObjectWithTag("PF_MenuGameOver");
 		// GameOver runs as a coroutine on this object, which is destroyed on the next line, so
 		// that coroutine is stopped along with it.
-		StartCoroutine (anim_main.GetComponent<GameContentGameOver>().GameOver());
+		StartCoroutine (menuGameOver.GetComponent<GameContentGameOver>().GameOver());
 		Destroy (GameObject.FindGameObjectWithTag("PF_MenuElevator"));
 	}
 
@@ -243,11 +243,11 @@ public class GameContentElevator : MonoBehaviour {
 
 
 			elevator_Screen = GameObject.FindGameObjectWithTag("Fond_Retry");
-			GameObject PF_RetryScreen = null;
-			PF_RetryScreen = Resources.Load("Prefab/PF_ScreenMenuHeart") as GameObject;
+			GameObject PF_ScreenMenuHeart = null;
+			PF_ScreenMenuHeart = Resources.Load("Prefab/PF_ScreenMenuHeart") as GameObject;
 			// The new heart screen is spawned at the camera's height. It is then parented to
 			// CanvasUpperfloor and moved 8 units toward the camera on z.
-			elevator_Screen = (GameObject)Instantiate(PF_RetryScreen,new Vector3(0,Camera.main.transform.position.y,0),Quaternion.Euler(0,0,0));
+			elevator_Screen = (GameObject)Instantiate(PF_ScreenMenuHeart,new Vector3(0,Camera.main.transform.position.y,0),Quaternion.Euler(0,0,0));
 			GameObject Canvas_Upperfloor = null;
 			Canvas_Upperfloor = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
 			elevator_Screen.transform.parent = Canvas_Upperfloor.transform;

@@ -115,13 +115,13 @@ public class GameContentMenuHeart : MonoBehaviour {
 				titleScreen.GetComponent<titleScreen>().displayBuy_ExitButton();
 				
 				//tag character position 
-				GameObject landscapeScreen;
-				landscapeScreen = null;
-				landscapeScreen = GameObject.FindGameObjectWithTag("Hero");
+				GameObject hero;
+				hero = null;
+				hero = GameObject.FindGameObjectWithTag("Hero");
 				// The hero is nudged from z = -9 to -8 only when it sits exactly at -9, so a
 				// second call does not push it further.
-				if(landscapeScreen.transform.position.z == - 9){
-					SetPositionZ(landscapeScreen.transform, landscapeScreen.transform.position.z + 1);
+				if(hero.transform.position.z == - 9){
+					SetPositionZ(hero.transform, hero.transform.position.z + 1);
 				}
 
 				//Description
@@ -522,22 +522,22 @@ public class GameContentMenuHeart : MonoBehaviour {
 					titleScreen_r.GetComponent<titleScreen>().displayHeartsHUD();
 					Sprite imag_noheart6 = null;
 					Texture ThumbnailTexture_noheart6 = null;
-					int recep_i;
+					int Heart_Bank;
 					// The two counters come from different keys. "coeurs" selects the coeur image,
 					// and "hearts" selects the recep image.
-					recep_i = PlayerPrefs.GetInt("coeurs");
+					Heart_Bank = PlayerPrefs.GetInt("coeurs");
 
-					int heart_i;
-					heart_i = PlayerPrefs.GetInt("hearts");
+					int Receptacle_Bank;
+					Receptacle_Bank = PlayerPrefs.GetInt("hearts");
 
 					imag_noheart6 = new Sprite();
-					ThumbnailTexture_noheart6 = (Texture)Resources.Load("GFX/Coeurs/recep" + heart_i);
+					ThumbnailTexture_noheart6 = (Texture)Resources.Load("GFX/Coeurs/recep" + Receptacle_Bank);
 					imag_noheart6 = Sprite.Create(ThumbnailTexture_noheart6 as Texture2D, new Rect(0.0f, 0.0f, 512.0f, 111.0f), new Vector2(0.5f, 0.5f));
 					GameObject recep_img_noheart6 = GameObject.FindGameObjectWithTag("Recep_Counter");
 					recep_img_noheart6.GetComponent<Image>().sprite = imag_noheart6;
 
 					imag_noheart6 = new Sprite();
-					ThumbnailTexture_noheart6 = (Texture)Resources.Load("GFX/Coeurs/coeur" + recep_i);
+					ThumbnailTexture_noheart6 = (Texture)Resources.Load("GFX/Coeurs/coeur" + Heart_Bank);
 					imag_noheart6 = Sprite.Create(ThumbnailTexture_noheart6 as Texture2D, new Rect(0.0f, 0.0f, 512.0f, 111.0f), new Vector2(0.5f, 0.5f));
 					GameObject heart_img_noheart6 = GameObject.FindGameObjectWithTag("Heart_Counter");
 					heart_img_noheart6.GetComponent<Image>().sprite = imag_noheart6;

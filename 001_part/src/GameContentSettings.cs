@@ -273,8 +273,8 @@ public class GameContentSettings : MonoBehaviour {
 	public virtual void ExitSettings () {
 		Debug.Log ("ExitSettings test1");
 		int hearts;
-		int hearts_max;
-		hearts_max = PlayerPrefs.GetInt ("coeurs");
+		int Heart_Bank;
+		Heart_Bank = PlayerPrefs.GetInt ("coeurs");
 		hearts = PlayerPrefs.GetInt ("hearts");
 		
 		//On est obliger d'utiliser l'Icon_PlayTest dans le cas ou le prefab à disparu on le désaffiche
@@ -312,7 +312,7 @@ public class GameContentSettings : MonoBehaviour {
 		hearts_bar = new Sprite();
 		// Built from the "coeurs" preference, which is a different key from "hearts". For example,
 		// coeurs = 5 loads "GFX/Coeurs/coeur5".
-		hearts_bar_texture = (Texture)Resources.Load("GFX/Coeurs/coeur"+hearts_max);
+		hearts_bar_texture = (Texture)Resources.Load("GFX/Coeurs/coeur"+Heart_Bank);
 		hearts_bar = Sprite.Create((Texture2D)hearts_bar_texture, new Rect(0,0,512,111), new Vector2(0.5f,0.5f));
 		GameObject hearts_counter = GameObject.FindGameObjectWithTag("Heart_Counter");
 		hearts_counter.GetComponent<Image>().sprite = hearts_bar;
@@ -506,7 +506,7 @@ public class GameContentSettings : MonoBehaviour {
 			titleScreen = GameObject.FindGameObjectWithTag ("CanvasUpperfloor");
 			// The exit button is hidden so the player cannot leave settings while the wait box is
 			// up.
-			titleScreen.GetComponent<global::titleScreen>().hideSettingsExit();
+			titleScreen.GetComponent<titleScreen>().hideSettingsExit();
 						
 			GameObject Canvas_upperfloor = null;
 			Canvas_upperfloor = GameObject.FindGameObjectWithTag ("CanvasUpperfloor");
@@ -597,10 +597,10 @@ public class GameContentSettings : MonoBehaviour {
 		// labels. It then unlocks input by setting BuyHeart_interrupt to 0, and this must come
 		// last so no other action starts while the screen is half rebuilt.
 		titleScreen = GameObject.FindGameObjectWithTag ("CanvasUpperfloor");
-		titleScreen.GetComponent<global::titleScreen>().hideMessageBoxRestore();
+		titleScreen.GetComponent<titleScreen>().hideMessageBoxRestore();
 		
 		//On réaffiche le bouton back
-		titleScreen.GetComponent<global::titleScreen>().displaySettingsExit();
+		titleScreen.GetComponent<titleScreen>().displaySettingsExit();
 
 		GameObject Txt1 = GameObject.FindGameObjectWithTag("Txt1");
 		Txt1.GetComponent<TextMesh>().text= "Restore";

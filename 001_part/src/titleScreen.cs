@@ -107,7 +107,7 @@ public class titleScreen : MonoBehaviour {
 		Color col = new Color(1.0f,1.0f,1.0f,0.0f);
 
 		obj_Fond = GameObject.FindGameObjectWithTag("Fond_Retry");
-		((Image)obj_Fond.GetComponent(typeof(Image))).CrossFadeColor(col,1.0f,true,true);
+		obj_Fond.GetComponent<Image>().CrossFadeColor(col,1.0f,true,true);
 
 	}
 
@@ -117,7 +117,7 @@ public class titleScreen : MonoBehaviour {
 		Color col = new Color(1.0f,1.0f,1.0f,0.0f);
 
 		obj_Fond = GameObject.FindGameObjectWithTag("Image_Title");
-		((Image)obj_Fond.GetComponent(typeof(Image))).CrossFadeColor(col,0.6f,true,true);
+		obj_Fond.GetComponent<Image>().CrossFadeColor(col,0.6f,true,true);
 
 	}
 
@@ -127,7 +127,7 @@ public class titleScreen : MonoBehaviour {
 		Color col = new Color(0.0f,0.8f,0.9f,1.0f);
 
 		obj_Fond = GameObject.FindGameObjectWithTag("Image_Title");
-		((Image)obj_Fond.GetComponent(typeof(Image))).CrossFadeColor(col,0.1f,true,true);
+		obj_Fond.GetComponent<Image>().CrossFadeColor(col,0.1f,true,true);
 
 	}
 
@@ -964,8 +964,8 @@ public class titleScreen : MonoBehaviour {
 	{
 
 		GameObject obj_Back = null;
-		GameObject obj_Back2 = null;
-		GameObject obj_Back3 = null;
+		GameObject obj_Tweet = null;
+		GameObject obj_FB = null;
 		GameObject obj_Exit = null;
 
 		// The black screen's tag is "ScreenMenuPause", the same as the pause overlay. hideShareBox
@@ -974,19 +974,19 @@ public class titleScreen : MonoBehaviour {
 		obj_Back.transform.parent = canvas_Upperfloor.transform;
 
 
-		obj_Back2 = (GameObject) Instantiate(PF_Tweet, new Vector3(-4.82f,(Camera.main.transform.position.y + 1.5f),0), Quaternion.Euler(0, 0, 0));
-		obj_Back2.transform.parent = canvas_Control.transform;
+		obj_Tweet = (GameObject) Instantiate(PF_Tweet, new Vector3(-4.82f,(Camera.main.transform.position.y + 1.5f),0), Quaternion.Euler(0, 0, 0));
+		obj_Tweet.transform.parent = canvas_Control.transform;
 
-		Vector3 tmpPos_9 = obj_Back2.transform.position;
+		Vector3 tmpPos_9 = obj_Tweet.transform.position;
 		tmpPos_9.z -= 18;
-		obj_Back2.transform.position = tmpPos_9;
+		obj_Tweet.transform.position = tmpPos_9;
 
-		obj_Back3 = (GameObject) Instantiate(PF_FB, new Vector3(4.82f,(Camera.main.transform.position.y + 1.5f),0), Quaternion.Euler(0, 0, 0));
-		obj_Back3.transform.parent = canvas_Control.transform;
+		obj_FB = (GameObject) Instantiate(PF_FB, new Vector3(4.82f,(Camera.main.transform.position.y + 1.5f),0), Quaternion.Euler(0, 0, 0));
+		obj_FB.transform.parent = canvas_Control.transform;
 
-		Vector3 tmpPos_10 = obj_Back3.transform.position;
+		Vector3 tmpPos_10 = obj_FB.transform.position;
 		tmpPos_10.z -= 18;
-		obj_Back3.transform.position = tmpPos_10;
+		obj_FB.transform.position = tmpPos_10;
 
 
 		obj_Exit = (GameObject) Instantiate(PF_ExitShare, new Vector3(-12.2f, (Camera.main.transform.position.y + 15),0), Quaternion.Euler(0, 0, -180));
@@ -1002,18 +1002,18 @@ public class titleScreen : MonoBehaviour {
 	public void hideShareBox()
 	{
 		GameObject obj_Back = null;
-		GameObject obj_Back2 = null;
-		GameObject obj_Back3 = null;
+		GameObject obj_Tweet = null;
+		GameObject obj_FB = null;
 		GameObject obj_Exit = null;
 
 		obj_Back = GameObject.FindGameObjectWithTag("ScreenMenuPause");
 		Destroy(obj_Back); //On détruit l'objet en question
 
-		obj_Back2 = GameObject.FindGameObjectWithTag("Tweet");
-		Destroy(obj_Back2);
+		obj_Tweet = GameObject.FindGameObjectWithTag("Tweet");
+		Destroy(obj_Tweet);
 
-		obj_Back3 = GameObject.FindGameObjectWithTag("FB");
-		Destroy(obj_Back3);
+		obj_FB = GameObject.FindGameObjectWithTag("FB");
+		Destroy(obj_FB);
 
 		obj_Exit = GameObject.FindGameObjectWithTag("ExitShare");
 		Destroy(obj_Exit);
@@ -2154,23 +2154,23 @@ public class titleScreen : MonoBehaviour {
 
 	public void hideHeartsHUD()
 	{
-		GameObject obj_Back = null;
-		GameObject obj_Back2 = null;
+		GameObject obj_HCounter = null;
+		GameObject obj_RCounter = null;
 
 
-		obj_Back2 = GameObject.FindGameObjectWithTag("Recep_Counter");
-		Destroy(obj_Back2);
+		obj_RCounter = GameObject.FindGameObjectWithTag("Recep_Counter");
+		Destroy(obj_RCounter);
 
 
-		obj_Back = GameObject.FindGameObjectWithTag("Heart_Counter");
-		Destroy(obj_Back);
+		obj_HCounter = GameObject.FindGameObjectWithTag("Heart_Counter");
+		Destroy(obj_HCounter);
 	}
 
 //=========================================================================================================================
 
 	public void displayPauseBIG()
 	{
-		GameObject obj_Back = null;
+		GameObject obj_Pause = null;
 		GameObject obj_Back2 = null;
 
 		obj_Back2 = (GameObject) Instantiate(PF_ScreenBlack, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
@@ -2179,14 +2179,14 @@ public class titleScreen : MonoBehaviour {
 		tmpPos_9.z -= 7;
 		obj_Back2.transform.position = tmpPos_9;
 
-		obj_Back = (GameObject) Instantiate(PF_Pause, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
-		obj_Back.transform.parent = canvas_Upperfloor.transform;
+		obj_Pause = (GameObject) Instantiate(PF_Pause, new Vector3(0,(Camera.main.transform.position.y) ,0), Quaternion.Euler(0, 0, 0));
+		obj_Pause.transform.parent = canvas_Upperfloor.transform;
 
-		Vector3 tmpPos_1 = obj_Back.transform.position;
+		Vector3 tmpPos_1 = obj_Pause.transform.position;
 		tmpPos_1.z -= 16;
-		obj_Back.transform.position = tmpPos_1;
+		obj_Pause.transform.position = tmpPos_1;
 
-		obj_Back.transform.localScale = new Vector3(2f,2f,1);
+		obj_Pause.transform.localScale = new Vector3(2f,2f,1);
 
 		// The hero is pushed 20 units back so the overlay covers it. hidePauseBIG moves it forward
 		// by the same 20, so the two calls must alternate exactly or the hero drifts in z.
@@ -2199,11 +2199,11 @@ public class titleScreen : MonoBehaviour {
 
 	public void hidePauseBIG()
 	{
-		GameObject obj_Back = null;
+		GameObject obj_Pause = null;
 		GameObject obj_Back2 = null;
 
-		obj_Back = GameObject.FindGameObjectWithTag("Button_Pause");
-		Destroy(obj_Back); //On détruit l'objet en question
+		obj_Pause = GameObject.FindGameObjectWithTag("Button_Pause");
+		Destroy(obj_Pause); //On détruit l'objet en question
 
 		obj_Back2 = GameObject.FindGameObjectWithTag("ScreenMenuPause");
 		Destroy(obj_Back2); 
@@ -2216,25 +2216,25 @@ public class titleScreen : MonoBehaviour {
 
 	public void displayPauseHUD()
 	{
-		GameObject obj_Back = null;
+		GameObject obj_Pause = null;
 
 		// The same pause prefab as the big overlay, placed small in the top-right corner. Both are
 		// removed under "Button_Pause".
-		obj_Back = (GameObject) Instantiate(PF_Pause, new Vector3(13.5f,(Camera.main.transform.position.y + 21),0), Quaternion.Euler(0, 0, 0));
-		obj_Back.transform.parent = canvas_Upperfloor.transform;
+		obj_Pause = (GameObject) Instantiate(PF_Pause, new Vector3(13.5f,(Camera.main.transform.position.y + 21),0), Quaternion.Euler(0, 0, 0));
+		obj_Pause.transform.parent = canvas_Upperfloor.transform;
 
-		Vector3 tmpPos_1 = obj_Back.transform.position;
+		Vector3 tmpPos_1 = obj_Pause.transform.position;
 		tmpPos_1.z -= 16;
-		obj_Back.transform.position = tmpPos_1;
+		obj_Pause.transform.position = tmpPos_1;
 	}
 
 	public void hidePauseHUD()
 	{
-		GameObject obj_Back = null;
+		GameObject obj_Pause = null;
 
 
-		obj_Back = GameObject.FindGameObjectWithTag("Button_Pause");
-		Destroy(obj_Back); //On détruit l'objet en question
+		obj_Pause = GameObject.FindGameObjectWithTag("Button_Pause");
+		Destroy(obj_Pause); //On détruit l'objet en question
 
 	}
 

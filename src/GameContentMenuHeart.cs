@@ -39,15 +39,15 @@ public class GameContentMenuHeart : MonoBehaviour {
 		current_Heart = PlayerPrefs.GetInt ("hearts");
 		Debug.Log (current_Heart);
 
-		GameObject full_Heart_txt;
-		GameObject art_Heart_txt;
-		GameObject currentheart_txt;
-		GameObject desc_Heart_txt;
+		GameObject txt_msg;
+		GameObject txt_desc;
+		GameObject txt_add;
+		GameObject txt_full;
 		
-		full_Heart_txt = GameObject.FindGameObjectWithTag("Txt5");
-		art_Heart_txt = GameObject.FindGameObjectWithTag("Txt1");
-		currentheart_txt = GameObject.FindGameObjectWithTag("Txt2");
-		desc_Heart_txt =  GameObject.FindGameObjectWithTag("Txt3");
+		txt_msg = GameObject.FindGameObjectWithTag("Txt5");
+		txt_desc = GameObject.FindGameObjectWithTag("Txt1");
+		txt_add = GameObject.FindGameObjectWithTag("Txt2");
+		txt_full =  GameObject.FindGameObjectWithTag("Txt3");
 
 		// BuyHeart_interrupt acts as a lock. The locked-shop branches below set it to 1, and only
 		// MsgShop sets it back to 0 after its delay.
@@ -59,17 +59,17 @@ public class GameContentMenuHeart : MonoBehaviour {
 			if (GlobalGameData.MainorRetry == 0 &&  GlobalGameData.Menu == 4 && GlobalGameData.shop_interrupt == 0) {
 				titleScreen.GetComponent<titleScreen>().displayOrderProcess();
 				GameObject money_msg;
-				money_msg = full_Heart_txt;
-				((full_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "Reach floor 25 to unlock Shop";
-				((full_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.19f;
+				money_msg = txt_msg;
+				txt_msg.GetComponent<TextMesh>().text = "Reach floor 25 to unlock Shop";
+				txt_msg.GetComponent<TextMesh>().characterSize = 0.19f;
 				
 				// The warning is centred on the camera's current height, so it stays visible
 				// wherever the camera has scrolled.
 				SetPositionY(money_msg.transform, Camera.main.transform.position.y);
 				SetPositionX(money_msg.transform, 0);
 				
-				((GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-				((GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt1").GetComponent<TextMesh>().text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = string.Empty;
 				
 				// This is set before the coroutine starts, so repeated presses during the 2.5
 				// second message are ignored.
@@ -82,18 +82,18 @@ public class GameContentMenuHeart : MonoBehaviour {
 					// the retry menu is active (interrupt 1) and Menu is 4.
 					if(GlobalGameData.Menu == 4 && GlobalGameData.shop_interrupt == 0){
 							titleScreen.GetComponent<titleScreen>().displayOrderProcess();
-						    ((full_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "Reach floor 25 to unlock Shop";
-							((full_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.19f;
+						    txt_msg.GetComponent<TextMesh>().text = "Reach floor 25 to unlock Shop";
+							txt_msg.GetComponent<TextMesh>().characterSize = 0.19f;
 							
 							GameObject money_msg1;
-							money_msg1 = full_Heart_txt;
+							money_msg1 = txt_msg;
 							
 							SetPositionY(money_msg1.transform, Camera.main.transform.position.y);
 							SetPositionX(money_msg1.transform, 0);
 							money_msg1.transform.localScale = new Vector3(0.4f, 0.4f, 1.0f);
 							
-							((GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-							((GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+							GameObject.FindGameObjectWithTag("Txt1").GetComponent<TextMesh>().text = string.Empty;
+							GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = string.Empty;
 							
 							GlobalGameData.BuyHeart_interrupt = 1;  //interrupt à 1
 							StartCoroutine(MsgShop());
@@ -102,9 +102,9 @@ public class GameContentMenuHeart : MonoBehaviour {
 
 			//Shop Menu HUD
 			if (GlobalGameData.MainorRetry == 0 &&  GlobalGameData.Menu == 4 && GlobalGameData.shop_interrupt == 1) {
-				((GameObject.FindGameObjectWithTag("Txt4").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-				((GameObject.FindGameObjectWithTag("Txt5").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-				((GameObject.FindGameObjectWithTag("Txt6").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt4").GetComponent<TextMesh>().text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt5").GetComponent<TextMesh>().text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt6").GetComponent<TextMesh>().text = string.Empty;
 
 				titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
 				titleScreen.GetComponent<titleScreen>().hideHeartsHUD();
@@ -125,10 +125,10 @@ public class GameContentMenuHeart : MonoBehaviour {
 				}
 
 				//Description
-				((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "Receptacles are permanent and \n reloaded at each new game";
-				((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.18f;
+				txt_desc.GetComponent<TextMesh>().text = "Receptacles are permanent and \n reloaded at each new game";
+				txt_desc.GetComponent<TextMesh>().characterSize = 0.18f;
 				GameObject txt_desc_shop;
-				txt_desc_shop = art_Heart_txt;
+				txt_desc_shop = txt_desc;
 				SetPositionX(txt_desc_shop.transform, 0);
 				// Rows are laid out relative to the camera height: the description is 11.5 above,
 				// "+1" is 7 below and "+N" is 19 below.
@@ -144,11 +144,11 @@ public class GameContentMenuHeart : MonoBehaviour {
 				}
 
 				//+1
-				((currentheart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+1";
-				((currentheart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.22f;
+				txt_add.GetComponent<TextMesh>().text = "+1";
+				txt_add.GetComponent<TextMesh>().characterSize = 0.22f;
 				
 				GameObject txt_add_shop;
-				txt_add_shop = currentheart_txt;
+				txt_add_shop = txt_add;
 				//x
 				SetPositionX(txt_add_shop.transform, 0.55f);
 				SetPositionY(txt_add_shop.transform, Camera.main.transform.position.y - 7);
@@ -160,11 +160,11 @@ public class GameContentMenuHeart : MonoBehaviour {
 				}
 
 				//+X
-				((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+X";
-				((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.22f;
+				txt_full.GetComponent<TextMesh>().text = "+X";
+				txt_full.GetComponent<TextMesh>().characterSize = 0.22f;
 				
 				GameObject txt_full_shop;
-				txt_full_shop = desc_Heart_txt;
+				txt_full_shop = txt_full;
 				//x
 				SetPositionX(txt_full_shop.transform, 0.55f);
 				SetPositionY(txt_full_shop.transform, Camera.main.transform.position.y - 19);
@@ -204,7 +204,7 @@ public class GameContentMenuHeart : MonoBehaviour {
 					// down to 1 for 4 owned.
 					recep_price = 5 - current_Heart;
 					//Add price
-					((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+" + recep_price;
+					txt_full.GetComponent<TextMesh>().text = "+" + recep_price;
 					imag = new Sprite();
 					ThumbnailTexture = (Texture)Resources.Load("GFX/prix" + recep_price);
 					imag = Sprite.Create(ThumbnailTexture as Texture2D, new Rect(0.0f, 0.0f, 123.0f, 60.0f), new Vector2(0.5f, 0.5f));
@@ -221,10 +221,10 @@ public class GameContentMenuHeart : MonoBehaviour {
 					btn_buy_recep.GetComponent<Image>().sprite = imag;
 				
 					//full description
-					((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "You bought all receptacles!";
-					((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.2f;
+					txt_desc.GetComponent<TextMesh>().text = "You bought all receptacles!";
+					txt_desc.GetComponent<TextMesh>().characterSize = 0.2f;
 					GameObject txt_full_txt;
-					txt_full_txt = art_Heart_txt;
+					txt_full_txt = txt_desc;
 					SetPositionX(txt_full_txt.transform, 0);
 					SetPositionY(txt_full_txt.transform, Camera.main.transform.position.y + 10.3f); 
 					txt_full_txt.transform.localScale = new Vector3(0.4f, 0.4f, 1.0f);
@@ -235,8 +235,8 @@ public class GameContentMenuHeart : MonoBehaviour {
 					SetPositionZ(txt_full_txt.transform, -18);
 
 					//erase text
-					((GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-					((GameObject.FindGameObjectWithTag("Txt3").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+					GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = string.Empty;
+					GameObject.FindGameObjectWithTag("Txt3").GetComponent<TextMesh>().text = string.Empty;
 				}
 			}
 
@@ -248,9 +248,9 @@ public class GameContentMenuHeart : MonoBehaviour {
 				GlobalGameData.RetryorMenu = 1;
 				GlobalGameData.IconPlayTest = 1;
 
-				((GameObject.FindGameObjectWithTag("Txt4").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-				((GameObject.FindGameObjectWithTag("Txt5").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-				((GameObject.FindGameObjectWithTag("Txt6").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt4").GetComponent<TextMesh>().text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt5").GetComponent<TextMesh>().text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt6").GetComponent<TextMesh>().text = string.Empty;
 			
 				titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
 				titleScreen.GetComponent<titleScreen>().hideHeartsHUD();
@@ -270,10 +270,10 @@ public class GameContentMenuHeart : MonoBehaviour {
 				titleScreen.GetComponent<titleScreen>().displayBuy_ExitButton();
 
 				//Description
-				((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "Receptacles are permanent and \n reloaded at each new game";
-				((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.18f;
+				txt_desc.GetComponent<TextMesh>().text = "Receptacles are permanent and \n reloaded at each new game";
+				txt_desc.GetComponent<TextMesh>().characterSize = 0.18f;
 				GameObject txt1;
-				txt1 = art_Heart_txt;
+				txt1 = txt_desc;
 				SetPositionX(txt1.transform, 0);
 				SetPositionY(txt1.transform, Camera.main.transform.position.y + 11.5f);
 				txt1.transform.localScale = new Vector3(0.4f, 0.4f, 1.0f);
@@ -284,11 +284,11 @@ public class GameContentMenuHeart : MonoBehaviour {
 				}
 
 				//+1
-				((currentheart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+1";
-				((currentheart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.22f;
+				txt_add.GetComponent<TextMesh>().text = "+1";
+				txt_add.GetComponent<TextMesh>().characterSize = 0.22f;
 				
 				GameObject txt2;
-				txt2 = currentheart_txt;
+				txt2 = txt_add;
 				//x
 				SetPositionX(txt2.transform, 0.55f);
 				SetPositionY(txt2.transform, Camera.main.transform.position.y - 7);
@@ -300,11 +300,11 @@ public class GameContentMenuHeart : MonoBehaviour {
 				}
 
 				//+X
-				((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+X";
-				((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.22f;
+				txt_full.GetComponent<TextMesh>().text = "+X";
+				txt_full.GetComponent<TextMesh>().characterSize = 0.22f;
 				
 				GameObject txt3;
-				txt3 = desc_Heart_txt;
+				txt3 = txt_full;
 				//x
 				SetPositionX(txt3.transform, 0.55f);
 				SetPositionY(txt3.transform, Camera.main.transform.position.y - 19);
@@ -331,7 +331,7 @@ public class GameContentMenuHeart : MonoBehaviour {
 					btn_buy_recep.GetComponent<Image>().sprite = imag_2;
 
 					recep_price = 5 - current_Heart;
-					((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+" + recep_price;
+					txt_full.GetComponent<TextMesh>().text = "+" + recep_price;
 					imag_2 = new Sprite();
 					ThumbnailTexture_2 = (Texture)Resources.Load("GFX/prix" + recep_price);
 					imag_2 = Sprite.Create(ThumbnailTexture_2 as Texture2D, new Rect(0.0f, 0.0f, 123.0f, 60.0f), new Vector2(0.5f, 0.5f));
@@ -346,10 +346,10 @@ public class GameContentMenuHeart : MonoBehaviour {
 					btn_buy_recep.GetComponent<Image>().sprite = imag_2;
 				
 					//full description
-					((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "You bought all receptacles!";
-					((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.2f;
+					txt_desc.GetComponent<TextMesh>().text = "You bought all receptacles!";
+					txt_desc.GetComponent<TextMesh>().characterSize = 0.2f;
 					GameObject txt1_2;
-					txt1_2 = art_Heart_txt;
+					txt1_2 = txt_desc;
 					SetPositionX(txt1_2.transform, 0);
 					SetPositionY(txt1_2.transform, Camera.main.transform.position.y + 10.3f); 
 					txt1_2.transform.localScale = new Vector3(0.4f, 0.4f, 1.0f);
@@ -359,8 +359,8 @@ public class GameContentMenuHeart : MonoBehaviour {
 					SetPositionZ(txt1_2.transform, -18);
 
 					//erase text
-					((GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-					((GameObject.FindGameObjectWithTag("Txt3").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+					GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = string.Empty;
+					GameObject.FindGameObjectWithTag("Txt3").GetComponent<TextMesh>().text = string.Empty;
 				}
 
 			}
@@ -373,9 +373,9 @@ public class GameContentMenuHeart : MonoBehaviour {
 				GlobalGameData.RetryorMenu = 1;
 				GlobalGameData.IconPlayTest = 1;
 
-				((GameObject.FindGameObjectWithTag("Txt4").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-				((GameObject.FindGameObjectWithTag("Txt5").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-				((GameObject.FindGameObjectWithTag("Txt6").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt4").GetComponent<TextMesh>().text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt5").GetComponent<TextMesh>().text = string.Empty;
+				GameObject.FindGameObjectWithTag("Txt6").GetComponent<TextMesh>().text = string.Empty;
 			
 				titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
 				titleScreen.GetComponent<titleScreen>().hideHeartsHUD();
@@ -387,10 +387,10 @@ public class GameContentMenuHeart : MonoBehaviour {
 				titleScreen.GetComponent<titleScreen>().displayBuy_ExitButton();
 
 				//Description
-				((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "Receptacles are permanent and \n reloaded at each new game";
-				((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.18f;
+				txt_desc.GetComponent<TextMesh>().text = "Receptacles are permanent and \n reloaded at each new game";
+				txt_desc.GetComponent<TextMesh>().characterSize = 0.18f;
 				GameObject txt_desc_shop_2;
-				txt_desc_shop_2 = art_Heart_txt;
+				txt_desc_shop_2 = txt_desc;
 				SetPositionX(txt_desc_shop_2.transform, 0);
 				SetPositionY(txt_desc_shop_2.transform, Camera.main.transform.position.y + 11.5f);
 				txt_desc_shop_2.transform.localScale = new Vector3(0.4f, 0.4f, 1.0f);
@@ -401,11 +401,11 @@ public class GameContentMenuHeart : MonoBehaviour {
 				}
 
 				//+1
-				((currentheart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+1";
-				((currentheart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.22f;
+				txt_add.GetComponent<TextMesh>().text = "+1";
+				txt_add.GetComponent<TextMesh>().characterSize = 0.22f;
 				
 				GameObject txt_add_shop_2;
-				txt_add_shop_2 = currentheart_txt;
+				txt_add_shop_2 = txt_add;
 				//x
 				SetPositionX(txt_add_shop_2.transform, 0.55f);
 				SetPositionY(txt_add_shop_2.transform, Camera.main.transform.position.y - 7);
@@ -417,11 +417,11 @@ public class GameContentMenuHeart : MonoBehaviour {
 				}
 
 				//+X
-				((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+X";
-				((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.22f;
+				txt_full.GetComponent<TextMesh>().text = "+X";
+				txt_full.GetComponent<TextMesh>().characterSize = 0.22f;
 				
 				GameObject txt_full_shop_2;
-				txt_full_shop_2 = desc_Heart_txt;
+				txt_full_shop_2 = txt_full;
 				//x
 				SetPositionX(txt_full_shop_2.transform, 0.55f);
 				SetPositionY(txt_full_shop_2.transform, Camera.main.transform.position.y - 19);
@@ -448,7 +448,7 @@ public class GameContentMenuHeart : MonoBehaviour {
 
 					recep_price_3 = 5 - current_Heart;
 					//Add price
-					((desc_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "+" + recep_price_3;
+					txt_full.GetComponent<TextMesh>().text = "+" + recep_price_3;
 					imag_3 = new Sprite();
 					ThumbnailTexture_3 = (Texture)Resources.Load("GFX/prix" + recep_price_3);
 					imag_3 = Sprite.Create(ThumbnailTexture_3 as Texture2D, new Rect(0.0f, 0.0f, 123.0f, 60.0f), new Vector2(0.5f, 0.5f));
@@ -463,10 +463,10 @@ public class GameContentMenuHeart : MonoBehaviour {
 					btn_buy_recep_3.GetComponent<Image>().sprite = imag_3;
 				
 					//full description
-					((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).text = "You bought all receptacles!";
-					((art_Heart_txt.GetComponent(typeof(TextMesh))) as TextMesh).characterSize = 0.2f;
+					txt_desc.GetComponent<TextMesh>().text = "You bought all receptacles!";
+					txt_desc.GetComponent<TextMesh>().characterSize = 0.2f;
 					GameObject txt_full_txt_3;
-					txt_full_txt_3 = art_Heart_txt;
+					txt_full_txt_3 = txt_desc;
 					SetPositionX(txt_full_txt_3.transform, 0);
 					SetPositionY(txt_full_txt_3.transform, Camera.main.transform.position.y + 10.3f); 
 					txt_full_txt_3.transform.localScale = new Vector3(0.4f, 0.4f, 1.0f);
@@ -476,8 +476,8 @@ public class GameContentMenuHeart : MonoBehaviour {
 					SetPositionZ(txt_full_txt_3.transform, -18);
 
 					//erase text
-					((GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-					((GameObject.FindGameObjectWithTag("Txt3").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+					GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = string.Empty;
+					GameObject.FindGameObjectWithTag("Txt3").GetComponent<TextMesh>().text = string.Empty;
 				}
 			}
 			
@@ -497,12 +497,12 @@ public class GameContentMenuHeart : MonoBehaviour {
 		titleScreen_r.GetComponent<titleScreen>().hideBuy_ExitButton();
 
 		//Reset Text
-		((GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-		((GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-		((GameObject.FindGameObjectWithTag("Txt3").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-		((GameObject.FindGameObjectWithTag("Txt4").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-		((GameObject.FindGameObjectWithTag("Txt5").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
-		((GameObject.FindGameObjectWithTag("Txt6").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+		GameObject.FindGameObjectWithTag("Txt1").GetComponent<TextMesh>().text = string.Empty;
+		GameObject.FindGameObjectWithTag("Txt2").GetComponent<TextMesh>().text = string.Empty;
+		GameObject.FindGameObjectWithTag("Txt3").GetComponent<TextMesh>().text = string.Empty;
+		GameObject.FindGameObjectWithTag("Txt4").GetComponent<TextMesh>().text = string.Empty;
+		GameObject.FindGameObjectWithTag("Txt5").GetComponent<TextMesh>().text = string.Empty;
+		GameObject.FindGameObjectWithTag("Txt6").GetComponent<TextMesh>().text = string.Empty;
 		
 		// MainorRetry 0 means the page was opened from the main menu.
 		if (GlobalGameData.MainorRetry == 0){
@@ -638,7 +638,7 @@ public class GameContentMenuHeart : MonoBehaviour {
 
 			titleScreen.GetComponent<titleScreen>().hideBuy_ExitButton();
 			titleScreen.GetComponent<titleScreen>().displayOrderProcess();
-			((txt_current_heart.GetComponent(typeof(TextMesh))) as TextMesh).text = "Order Processing";
+			txt_current_heart.GetComponent<TextMesh>().text = "Order Processing";
 
 			//Reset initial Y position 
 			SetPositionY(txt_current_heart.transform, Camera.main.transform.position.y);
@@ -722,7 +722,7 @@ public class GameContentMenuHeart : MonoBehaviour {
 
 			titleScreen.GetComponent<titleScreen>().displayOrderProcess();
 
-			((txt_current_hearts.GetComponent(typeof(TextMesh))) as TextMesh).text = "Order Processing";
+			txt_current_hearts.GetComponent<TextMesh>().text = "Order Processing";
 
 			//Reset initial Y position 
 			SetPositionY(txt_current_hearts.transform, Camera.main.transform.position.y);
@@ -747,11 +747,11 @@ public class GameContentMenuHeart : MonoBehaviour {
 		titleScreen = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
 		titleScreen.GetComponent<titleScreen>().hideOrderProcess();
 		
-		((GameObject.FindGameObjectWithTag("Txt5").GetComponent(typeof(TextMesh))) as TextMesh).text = string.Empty;
+		GameObject.FindGameObjectWithTag("Txt5").GetComponent<TextMesh>().text = string.Empty;
 		
 		//Reset Menu
-		((text1.GetComponent(typeof(TextMesh))) as TextMesh).text = "Restore";
-		((text2.GetComponent(typeof(TextMesh))) as TextMesh).text = "Credits";
+		text1.GetComponent<TextMesh>().text = "Restore";
+		text2.GetComponent<TextMesh>().text = "Credits";
 
 		Debug.Log("Fin du timer");  
 		GlobalGameData.BuyHeart_interrupt = 0;  //interrupt à 0

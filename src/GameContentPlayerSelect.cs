@@ -469,7 +469,7 @@ public class GameContentPlayerSelect : MonoBehaviour
     /// </summary>
     public virtual void PlayerSelectRight()
     {
-        GameObject gameObject = GameObject.FindGameObjectWithTag("Hero");
+        GameObject hero = GameObject.FindGameObjectWithTag("Hero");
         Sprite sprite = null;
         Texture texture = null;
         Sprite sprite2 = null;
@@ -526,7 +526,7 @@ public class GameContentPlayerSelect : MonoBehaviour
                 texture = ((Texture) Resources.Load("GFX/Personnages/hero" + GlobalGameData.Heros_Count));
                 sprite = Sprite.Create((Texture2D) texture, new Rect((float) 0, (float) 0, (float) 473, (float) 512),
                     new Vector2((float) 0.5, (float) 0.5));
-                ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
+                ((SpriteRenderer) hero.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
                 sprite2 = sprite;
                 onDisplayPlayerName();
                 ((TextMesh) GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))).text = GlobalGameData.Plyr_Name;
@@ -537,7 +537,7 @@ public class GameContentPlayerSelect : MonoBehaviour
                 texture = ((Texture) Resources.Load("GFX/Personnages/heron" + GlobalGameData.Heros_Count));
                 sprite = Sprite.Create((Texture2D) texture, new Rect((float) 0, (float) 0, (float) 473, (float) 512),
                     new Vector2((float) 0.5, (float) 0.5));
-                ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
+                ((SpriteRenderer) hero.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
                 ((TextMesh) GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))).text = (("Reach "
                                                                                                                + num3) + "th floor");
                 // buyitem picks the button shown at the end: 0 shows Start and 1 shows Buy.
@@ -553,7 +553,7 @@ public class GameContentPlayerSelect : MonoBehaviour
                 texture = ((Texture) Resources.Load("GFX/Personnages/hero" + GlobalGameData.Heros_Count));
                 sprite = Sprite.Create((Texture2D) texture, new Rect((float) 0, (float) 0, (float) 473, (float) 512),
                     new Vector2((float) 0.5, (float) 0.5));
-                ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
+                ((SpriteRenderer) hero.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
                 sprite2 = sprite;
                 onDisplayPlayerName();
                 ((TextMesh) GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))).text =
@@ -565,7 +565,7 @@ public class GameContentPlayerSelect : MonoBehaviour
                 texture = ((Texture) Resources.Load("GFX/Personnages/heron" + GlobalGameData.Heros_Count));
                 sprite = Sprite.Create((Texture2D) texture, new Rect((float) 0, (float) 0, (float) 473, (float) 512),
                     new Vector2((float) 0.5, (float) 0.5));
-                ((SpriteRenderer) gameObject.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
+                ((SpriteRenderer) hero.GetComponent(typeof(SpriteRenderer))).sprite = sprite;
                 ((TextMesh) GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))).text =
                     "Unlock in Elevator";
                 buyitem = 1;
@@ -786,12 +786,12 @@ public class GameContentPlayerSelect : MonoBehaviour
         Sprite sprite = null;
         Texture texture = null;
         Sprite sprite2 = null;
-        GameObject gameObject = null;
-        gameObject = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-        gameObject.GetComponent<titleScreen>().hidePlyr_Slct_Lft();
-        gameObject.GetComponent<titleScreen>().hidePlyr_Slct_Rght();
-        gameObject.GetComponent<titleScreen>().hideStartPlyrSlct();
-        gameObject.GetComponent<titleScreen>().hideBuyPlyrSlct();
+        GameObject Canvas_UpperFloor = null;
+        Canvas_UpperFloor = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
+        Canvas_UpperFloor.GetComponent<titleScreen>().hidePlyr_Slct_Lft();
+        Canvas_UpperFloor.GetComponent<titleScreen>().hidePlyr_Slct_Rght();
+        Canvas_UpperFloor.GetComponent<titleScreen>().hideStartPlyrSlct();
+        Canvas_UpperFloor.GetComponent<titleScreen>().hideBuyPlyrSlct();
         GameObject gameObject2 = GameObject.FindGameObjectWithTag("Hero");
         GameObject gameObject3 = null;
         gameObject3 = GameObject.FindGameObjectWithTag("Player_HolderPrv");
@@ -1025,10 +1025,10 @@ public class GameContentPlayerSelect : MonoBehaviour
         GlobalGameData.Heros_Count -= 2;
         // After a step left there is always a hero to the right, so the right arrow is always
         // shown. The left arrow is shown only while the cursor is above 1.
-        gameObject.GetComponent<titleScreen>().displayPlyr_Slct_Rght();
+        Canvas_UpperFloor.GetComponent<titleScreen>().displayPlyr_Slct_Rght();
         if (GlobalGameData.Heros_Count > 1)
         {
-            gameObject.GetComponent<titleScreen>().displayPlyr_Slct_Lft();
+            Canvas_UpperFloor.GetComponent<titleScreen>().displayPlyr_Slct_Lft();
         }
         
         // Arriving at 1 or 2 hides Prv or Prv2. Coming back in to 34 or 33 from the right edge
@@ -1063,14 +1063,14 @@ public class GameContentPlayerSelect : MonoBehaviour
 
         if (buyitem == 0)
         {
-            gameObject.GetComponent<titleScreen>().displayStartPlyrSlct();
-            gameObject.GetComponent<titleScreen>().hideBuyPlyrSlct();
+            Canvas_UpperFloor.GetComponent<titleScreen>().displayStartPlyrSlct();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hideBuyPlyrSlct();
         }
 
         if (buyitem == 1)
         {
-            gameObject.GetComponent<titleScreen>().hideStartPlyrSlct();
-            gameObject.GetComponent<titleScreen>().displayBuyPlyrSlct();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hideStartPlyrSlct();
+            Canvas_UpperFloor.GetComponent<titleScreen>().displayBuyPlyrSlct();
         }
     }
 
@@ -1081,7 +1081,7 @@ public class GameContentPlayerSelect : MonoBehaviour
     public virtual void ExitPlayerMenu()
     {
         Sprite sprite;
-        GameObject gameObject;
+        GameObject Canvas_UpperFloor;
         Sprite sprite2;
         Texture texture;
         int num;
@@ -1093,15 +1093,15 @@ public class GameContentPlayerSelect : MonoBehaviour
             GlobalGameData.gameState = -1;
             GlobalGameData.Menu = 1;
             sprite = null;
-            gameObject = null;
+            Canvas_UpperFloor = null;
             GlobalGameData.main2_flag = 0;
             // BroadcastMessage sends "MoveHand" to the main camera and all of its children.
             Camera.main.BroadcastMessage("MoveHand");
-            gameObject = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
-            gameObject.GetComponent<titleScreen>().displayMenuStart();
-            gameObject.GetComponent<titleScreen>().displayHeartsHUD();
-            gameObject.GetComponent<titleScreen>().displayStartControl();
-            gameObject.GetComponent<titleScreen>().displayTitre();
+            Canvas_UpperFloor = GameObject.FindGameObjectWithTag("CanvasUpperfloor");
+            Canvas_UpperFloor.GetComponent<titleScreen>().displayMenuStart();
+            Canvas_UpperFloor.GetComponent<titleScreen>().displayHeartsHUD();
+            Canvas_UpperFloor.GetComponent<titleScreen>().displayStartControl();
+            Canvas_UpperFloor.GetComponent<titleScreen>().displayTitre();
             sprite2 = null;
             texture = null;
             num = new int();
@@ -1122,12 +1122,12 @@ public class GameContentPlayerSelect : MonoBehaviour
             GameObject gameObject5 = null;
             gameObject5 = GameObject.FindGameObjectWithTag("Heart_Counter");
             gameObject5.GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
-            gameObject.GetComponent<titleScreen>().hideMenuPlayer();
-            gameObject.GetComponent<titleScreen>().hidePlyr_Slct_Rght();
-            gameObject.GetComponent<titleScreen>().hidePlyr_Slct_Lft();
-            gameObject.GetComponent<titleScreen>().hideStartPlyrSlct();
-            gameObject.GetComponent<titleScreen>().hideBuyPlyrSlct();
-            gameObject.GetComponent<titleScreen>().hideFondTitre();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hideMenuPlayer();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hidePlyr_Slct_Rght();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hidePlyr_Slct_Lft();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hideStartPlyrSlct();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hideBuyPlyrSlct();
+            Canvas_UpperFloor.GetComponent<titleScreen>().hideFondTitre();
             ((TextMesh) GameObject.FindGameObjectWithTag("Txt1").GetComponent(typeof(TextMesh))).text = string.Empty;
             ((TextMesh) GameObject.FindGameObjectWithTag("Txt2").GetComponent(typeof(TextMesh))).text = string.Empty;
             GameObject gameObject6 = null;

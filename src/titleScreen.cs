@@ -504,7 +504,7 @@ public class titleScreen : MonoBehaviour {
 
 	/// <summary>
 	/// Builds the elevator scene back to front by z. Background -10, elevator panel -16, wheel and
-	/// holder -12 (5 - 17), doors, elevator and arrow -12 (6 - 18), and the button at 0.
+	/// holder -12 (5 - 17), doors and elevator -12 (6 - 18), arrow -11 (6 - 17), and the button at 0.
 	/// </summary>
 	public void displayElevator()
 	{
@@ -712,7 +712,6 @@ public class titleScreen : MonoBehaviour {
 		obj_Heart1 = (GameObject) Instantiate(PF_RecepCounter, new Vector3(4,(Camera.main.transform.position.y - 7f),5), Quaternion.Euler(0, 0, 0));
 		obj_Heart1.transform.parent = canvas_Upperfloor.transform;
 		
-		// The int 1 converts implicitly to a float scale of 1.0.
 		Vector3 tmpPos6 = obj_Heart1.transform.localScale;
 		tmpPos6.x = 1;
 		obj_Heart1.transform.localScale = tmpPos6;
